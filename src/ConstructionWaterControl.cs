@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// Keeps whatever sprite the prefab already has.
+/// </summary>
+public class ConstructionWaterControl : ConstructionControl {
+
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class ItemClockControl : ItemControl {	
+	// Use this for initialization
+	void Start () {
+		base.Start();
+		// Sprite is set after base.Start, which plays the show sound, parents the item and starts
+		// blinking.
+		this.GetComponent<SpriteRenderer>().sprite = loadSprite.listSprite[37];		
+	}
+	void OnTriggerEnter2D(Collider2D otherCollider){
+		base.OnTriggerEnter2D(otherCollider);
+	}
+}
