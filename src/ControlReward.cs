@@ -34,9 +34,9 @@ public class ControlReward : MonoBehaviour {
 		// The panel is configured only after a level is won; otherwise it keeps its scene state.
 		if(GameOverScreenControl.nextLevel){
 		Debug.Log(GameOverScreenControl.nextLevel);
-		print("slglsfdg"+control_transparent.level);
+		print("slglsfdg"+SelectLevelScreenControl.level);
 		// Ranks come only at multiples of 5 up to 60; any other level hides the panel.
-		switch(control_transparent.level){
+		switch(SelectLevelScreenControl.level){
 		case 5:
 			this.gameObject.SetActive(true);
 			spriteCapdo.sprite = thieuUy;
@@ -130,12 +130,12 @@ public class ControlReward : MonoBehaviour {
 				else if(hit.transform.gameObject == btnShare){
 					// Sharing does nothing when there is no connection.
 					if(shareFBScript.HasConnection()){
-						if(control_transparent.level==0){
+						if(SelectLevelScreenControl.level==0){
 							shareFBScript.linkPicture = "http://203.0.113.10:2014/game/tank_level/5.png";
 						}else{
 							// Integer division maps the level to a rank image, e.g. level 23 gives
 							// 4.
-							shareFBScript.linkPicture = "http://203.0.113.10:2014/game/tank_level/"+control_transparent.level/5+".png";
+							shareFBScript.linkPicture = "http://203.0.113.10:2014/game/tank_level/"+SelectLevelScreenControl.level/5+".png";
 						}
 						// If Start did not set a rank, this is null.
 						shareFBScript.linkName=textShareLevel;

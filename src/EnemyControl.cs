@@ -193,7 +193,7 @@ public class EnemyControl : BaseControl
 			for (int j = 0; j < 6; j++) {
 				int level = 0;
 				int random = 0;
-				if(control_transparent.level >= 1 && control_transparent.level <= 20){
+				if(SelectLevelScreenControl.level >= 1 && SelectLevelScreenControl.level <= 20){
 					// Random.Range with ints excludes the upper bound, so a is between 1 and 5:
 					// level 1 for 1 and 4, level 2 for 2 and 5, level 3 for 3.
 					int a = Random.Range(1, 6);
@@ -218,7 +218,7 @@ public class EnemyControl : BaseControl
 							random = 3;
 						}
 					}
-				} else if(control_transparent.level >= 21 && control_transparent.level <= 50){
+				} else if(SelectLevelScreenControl.level >= 21 && SelectLevelScreenControl.level <= 50){
 					// Here level can be 5, which no case below handles, so enemyObject stays as it
 					// was and that previous prefab is queued again.
 					level = Random.Range(1, 6);

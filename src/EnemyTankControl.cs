@@ -86,7 +86,7 @@ public class EnemyTankControl : BaseControl
 		}
 	}
 	public void enemyCollisionItem(Collider2D otherCollider){
-		if (otherCollider.gameObject.tag == "Item_guard") {
+		if (otherCollider.gameObject.tag == "ItemProtected") {
 			// One count per tank on the field; spawning stays blocked in EnemyControl until this
 			// count reaches zero.
 			EnemyControl.totalEnemyGoToLevel4 = EnemyControl.arrayEnemyView.Count;

@@ -16,8 +16,8 @@ public class InfoLevelControl : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// The text is rebuilt every frame, so a change to control_transparent.level appears on the
+		// The text is rebuilt every frame, so a change to SelectLevelScreenControl.level appears on the
 		// next frame without any notification.
-		text.text = "Level "+control_transparent.level.ToString();
+		text.text = "Level "+SelectLevelScreenControl.level.ToString();
 	}
 }

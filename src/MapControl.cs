@@ -72,10 +72,10 @@ public class MapControl:MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Level 13 reads the level69 file; every other level reads "level" plus its number.
-		if(control_transparent.level==13){
+		if(SelectLevelScreenControl.level==13){
 			nameFile="level69";
 		}else{
-			nameFile="level"+control_transparent.level;
+			nameFile="level"+SelectLevelScreenControl.level;
 		}
 		arrX=new float[26];
 		arrY=new float[26];

@@ -1,0 +1,5 @@
+/// <summary>
+/// A player entry of ConstCommon.listUser.
+/// </summary>
+public class User {
+}
