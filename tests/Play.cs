@@ -1,0 +1,41 @@
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Starts the host as a user would, with a fresh saved state, and drives it with the host's commands.
+/// </summary>
+public static class Play
+{
+	public static StringWriter output;
+
+	public static void Start(string scene = "SelectLevel", int stage = 1, bool share = false)
+	{
+		string prefs = Path.Combine(Path.GetTempPath(), "tank-test-prefs.txt");
+		File.Delete(prefs);
+		output = new StringWriter();
+		EngineLoop.output = output;
+		Time.timeScale = 1;
+		EnemyTankControl.displayItem = false;
+		Host.Start(new[] { "--prefs", prefs, "--seed", "1", "--stage", stage.ToString(), "--share", share ? "on" : "off", "--scene", scene });
+	}
+
+	/// <summary>The play screen of a level, as the level select opens it.</summary>
+	public static void Level(int level)
+	{
+		Start();
+		SelectLevelScreenControl.level = level;
+		Host.Load("PlayScreen");
+	}
+
+	public static string Do(params string[] commands)
+	{
+		string printed = "";
+		foreach (string c in commands) printed += Host.Command(c);
+		return printed;
+	}
+
+	public static GameObject Find(string name) { return Host.Find(name); }
+}
