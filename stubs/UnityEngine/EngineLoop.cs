@@ -105,9 +105,11 @@ namespace UnityEngine
 		static void ForEachBehaviour(Action<MonoBehaviour> action)
 		{
 			foreach (GameObject o in objects.ToArray())
-				if (o.activeInHierarchy)
-					foreach (MonoBehaviour b in Behaviours(o))
-						if (b.enabled && b.awoken && !b.destroyed && o.activeInHierarchy) action(b);
+				for (int i = 0; i < o.components.Count; i++)
+				{
+					MonoBehaviour b = o.components[i] as MonoBehaviour;
+					if (b != null && b.enabled && b.awoken && !b.destroyed && o.activeInHierarchy) action(b);
+				}
 		}
 
 		internal static List<MonoBehaviour> Behaviours(GameObject o)

@@ -96,9 +96,8 @@ namespace UnityEngine
 
 		// A pair touches when their boxes meet at the end of the step or anywhere on the way, so a
 		// fast bullet cannot pass through a tile between two steps.
-		static bool Touching(Collider2D a, Bounds a1, Collider2D b, Bounds b1)
+		static bool Touching(Bounds a0, Bounds a1, Bounds b0, Bounds b1)
 		{
-			Bounds a0 = a.lastBounds ?? a1, b0 = b.lastBounds ?? b1;
 			float moved = Math.Max((a1.center - a0.center).magnitude, (b1.center - b0.center).magnitude);
 			float smallest = Math.Max(0.01f, Math.Min(Math.Min(a1.size.x, a1.size.y), Math.Min(b1.size.x, b1.size.y)));
 			int steps = moved > 1f ? 1 : Math.Min(50, (int)Math.Ceiling(moved / (smallest / 2)) + 1);
@@ -112,12 +111,26 @@ namespace UnityEngine
 			return false;
 		}
 
+		static Bounds Swept(Bounds from, Bounds to)
+		{
+			Vector3 min = new Vector3(Math.Min(from.min.x, to.min.x), Math.Min(from.min.y, to.min.y), 0);
+			Vector3 max = new Vector3(Math.Max(from.max.x, to.max.x), Math.Max(from.max.y, to.max.y), 0);
+			return new Bounds((min + max) * 0.5f, max - min);
+		}
+
 		internal static void Step()
 		{
 			List<Collider2D> all = ActiveColliders();
 			Bounds[] bounds = new Bounds[all.Count];
 			Rigidbody2D[] bodies = new Rigidbody2D[all.Count];
-			for (int i = 0; i < all.Count; i++) { bounds[i] = all[i].worldBounds; bodies[i] = all[i].body; }
+			Bounds[] last = new Bounds[all.Count], swept = new Bounds[all.Count];
+			for (int i = 0; i < all.Count; i++)
+			{
+				bounds[i] = all[i].worldBounds;
+				last[i] = all[i].lastBounds ?? bounds[i];
+				swept[i] = Swept(last[i], bounds[i]);
+				bodies[i] = all[i].body;
+			}
 			HashSet<Tuple<Collider2D, Collider2D>> now = new HashSet<Tuple<Collider2D, Collider2D>>();
 			for (int i = 0; i < all.Count; i++)
 			{
@@ -125,7 +138,7 @@ namespace UnityEngine
 				for (int j = 0; j < all.Count; j++)
 				{
 					if (j == i || (bodies[j] != null && (j < i || bodies[j] == bodies[i]))) continue;
-					if (Touching(all[i], bounds[i], all[j], bounds[j])) now.Add(Pair(all[i], all[j]));
+					if (swept[i].Intersects(swept[j]) && Touching(last[i], bounds[i], last[j], bounds[j])) now.Add(Pair(all[i], all[j]));
 				}
 			}
 			for (int i = 0; i < all.Count; i++) all[i].lastBounds = bounds[i];
