@@ -27,6 +27,10 @@ public class BtnControl : MonoBehaviour {
 	}
 
 	void Update () {
+		// Once the game is over the pad takes no input.
+		if (MapControl.gameOver) {
+			return;
+		}
 		foreach (Touch touch in Input.touches) {
 			if (touch.phase == TouchPhase.Began) {
 				Vector3 wp = Camera.main.ScreenToWorldPoint(touch.position);

@@ -105,8 +105,10 @@ public class EnemyTankControl : BaseControl
 			// brick.
 			if(MapControl.wallStone2Show){
 				MapControl.wallStone2Show = false;
+				MapControl.wallStone2 = false;
 			} else if(MapControl.wallStoneShow){
 				MapControl.wallStoneShow = false;
+				MapControl.wallStone = false;
 			} else {
 				MapControl.wallBrickShow = false;
 			}

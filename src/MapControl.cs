@@ -284,19 +284,17 @@ public class MapControl:MonoBehaviour {
 				}
 			}
 			
-			// The second-level wall adds the map offset to each position because it is placed
-			// before it is parented.
+			// The second-level wall is placed on the code 7 positions, in the map's frame like the
+			// other tiles.
 			if(wallStone2 &&!wallStone2Show){
 				wallStone2Show=true;		
 				for(int i=0; i<arrayConstructionWallLevel2.Count;i++){
 					Vector3 v3=arrayConstructionWallLevel2[i];
-					v3.x+=positionMap.x;
-					v3.y+=positionMap.y;
 					GameObject items=constructionStoneWall2;
 					items=(GameObject)Instantiate(items);
+					items.transform.parent=this.transform;
 					items.transform.localPosition=v3;
 					items.transform.localScale=scaleSprite;
-					items.transform.parent=this.transform;
 				}
 				timeShowWallLevel2=0;
 			}

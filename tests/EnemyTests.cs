@@ -133,7 +133,8 @@ public class EnemyTests
 		Play.Do("run 0.3");
 		Assert.Equal(0, tank.transform.localEulerAngles.z);
 		float y = tank.transform.localPosition.y;
-		Play.Do("run 0.2");
+		// A turn holds the tank still for 0.2 s before it drives on.
+		Play.Do("run 0.4");
 		Assert.True(tank.transform.localPosition.y > y + 0.15f);
 
 		Play.Do("tap btnFire 2", "run 0.2");
