@@ -20,8 +20,6 @@ public class EnemyTests
 		return (GameObject)prefabs[name];
 	}
 
-	static GameObject Item(string name) { return (GameObject)typeof(EnemyTankType1Level4Control).GetField(name).GetValue(Enemy(1, 4).GetComponent<EnemyTankType1Level4Control>()); }
-
 	// Into the enemy container, as EnemyControl places a spawned tank.
 	static GameObject Put(GameObject prefab, float x, float y)
 	{
@@ -106,7 +104,7 @@ public class EnemyTests
 		Assert.Equal(gunX, tank.transform.localPosition.x);
 		Assert.True(tank.transform.localPosition.y < gunY);
 
-		GameObject star = (GameObject)Object.Instantiate(Item("itemStar"));
+		GameObject star = (GameObject)Object.Instantiate(Play.Item("itemStar"));
 		Play.Do("run 0.05");
 		star.transform.position = tank.transform.position;
 		Play.Do("run 0.1");
@@ -139,7 +137,7 @@ public class EnemyTests
 
 		Play.Do("tap btnFire 2", "run 0.2");
 		Assert.Empty(Active("enemyType5Level2"));
-		GameObject star = (GameObject)Object.Instantiate(Item("itemStar"));
+		GameObject star = (GameObject)Object.Instantiate(Play.Item("itemStar"));
 		Play.Do("run 0.05");
 		star.transform.position = Active("enemyType5Level1").Single().transform.position;
 		Play.Do("run 0.1");
@@ -167,7 +165,7 @@ public class EnemyTests
 		Play.Do("run 0.15");
 		Assert.Empty(Active("effectEnemyDie"));
 
-		GameObject item = (GameObject)Object.Instantiate(Item("itemProtected"));
+		GameObject item = (GameObject)Object.Instantiate(Play.Item("itemProtected"));
 		Play.Do("run 0.05");
 		item.transform.position = Play.Find("tankLevel1").transform.position;
 		for (int i = 0; i < 30 && Active("plusScore").Count == 0; i++) Play.Do("run 0.01");

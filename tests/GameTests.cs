@@ -19,13 +19,6 @@ public class GameTests
 		Play.Do("run 2.5");
 	}
 
-	// An item prefab, as a level 4 enemy holds it for its drop.
-	static GameObject Item(string name)
-	{
-		object tank = Play.Find("enemy").GetComponent<EnemyControl>().enemyType1Level4.GetComponent<EnemyTankType1Level4Control>();
-		return (GameObject)typeof(EnemyTankType1Level4Control).GetField(name).GetValue(tank);
-	}
-
 	// The item drops as an enemy's does; once it has landed it is moved onto the tank.
 	static void PickUp(GameObject prefab, string tank)
 	{
@@ -45,7 +38,7 @@ public class GameTests
 	public void AnItemLandsOnTheMapBlinksAndVanishesAfterThirtySeconds()
 	{
 		Field();
-		GameObject prefab = Item("itemStar");
+		GameObject prefab = Play.Item("itemStar");
 		Object.Destroy(Play.Find("enemy"));
 		EnemyTankControl.displayItem = true;
 		GameObject item = (GameObject)Object.Instantiate(prefab);
@@ -164,7 +157,7 @@ public class GameTests
 	{
 		Field();
 		PlayerControl.totalTankPlayer = lives;
-		PickUp(Item(item), "tankLevel1");
+		PickUp(Play.Item(item), "tankLevel1");
 		Assert.Equal("", Play.Do("print " + item));
 		Assert.False(EnemyTankControl.displayItem);
 		switch (item)
@@ -212,7 +205,7 @@ public class GameTests
 		Field();
 		MapControl.wallStone = stoneWalls;
 		Play.Do("run 0.1");
-		PickUp(Item(item), "enemyType3Level1");
+		PickUp(Play.Item(item), "enemyType3Level1");
 		Assert.Equal("", Play.Do("print " + item));
 		Assert.False(EnemyTankControl.displayItem);
 		switch (item)
@@ -241,7 +234,7 @@ public class GameTests
 	public void AThirdBuildItemOnlyScores()
 	{
 		Field();
-		GameObject build = Item("itemBuild");
+		GameObject build = Play.Item("itemBuild");
 		Object.Destroy(Play.Find("enemy"));
 		PickUp(build, "tankLevel1");
 		PickUp(build, "tankLevel1");

@@ -348,9 +348,7 @@ public class PlayerTests
 	/// <summary>An item dropped as an enemy tank drops it (at a random spot on the background), then laid on the tank.</summary>
 	static void PickUp(GameObject tank, string item)
 	{
-		EnemyTankType1Level4Control dropper = Enemies().enemyType1Level4.GetComponent<EnemyTankType1Level4Control>();
-		GameObject prefab = (GameObject)typeof(EnemyTankType1Level4Control).GetField(item).GetValue(dropper);
-		GameObject o = (GameObject)UnityEngine.Object.Instantiate(prefab);
+		GameObject o = (GameObject)UnityEngine.Object.Instantiate(Play.Item(item));
 		Play.Do(OneFrame);
 		Assert.Equal("background", o.transform.parent.gameObject.name);
 		o.transform.position = tank.transform.position;
