@@ -80,13 +80,10 @@ public static class Scenes
 		return o;
 	}
 
-	static T Script<T>(GameObject o) where T : Component { return o.AddComponent<T>(); }
-
 	// Fills the scripts' empty public fields that name a prefab, and their sounds and sprites, as
 	// the editor's inspector would.
 	static void Wire(GameObject o)
 	{
-		foreach (Transform child in Children(o)) Wire(child.gameObject);
 		foreach (MonoBehaviour c in o.GetComponents<MonoBehaviour>())
 			foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
 			{
@@ -96,11 +93,6 @@ public static class Scenes
 				else if (f.FieldType == typeof(Sprite)) f.SetValue(c, Blank(f.Name, 100, 100));
 				else if (f.FieldType == typeof(GameObject) && prefabs.TryGetValue(f.Name, out value)) f.SetValue(c, value);
 			}
-	}
-
-	static IEnumerable<Transform> Children(GameObject o)
-	{
-		for (int i = 0; i < o.transform.childCount; i++) yield return o.transform.GetChild(i);
 	}
 
 	// The level select: 72 level buttons, their pressed copies and padlocks, home, next and back.
@@ -115,17 +107,17 @@ public static class Scenes
 		Prefab(Box(Make("clock", null, 0, 0, 0, 70, 70), false));
 		foreach (string name in new[] { "home", "cl_Home", "next", "cl_next", "back", "cl_back" })
 			Prefab(Box(Make(name, null, 0, 0, 0, 50, 50), false));
-		Script<SelectLevelScreenControl>(Make("selectLevel", null, 0, 0)).camera = camera;
+		Make("selectLevel", null, 0, 0).AddComponent<SelectLevelScreenControl>().camera = camera;
 	}
 
 	// The play screen: map, player, enemies, pause overlay, HUD, the pad and the screen-fitting scripts.
 	static void BuildPlayScreen()
 	{
-		Script<FixFps>(Make("fixFps", null, 0, 0));
-		Script<control_Background>(Make("background", null, 0, 0, 30, 800, 480, "background"));
-		Script<ScreenCenterControl>(Make("screenCenter", null, 0, 0, 25, 500, 500));
-		Script<ScreenLeftControl>(Make("screenLeft", null, -3.2f, 0, 25, 30, 90));
-		Script<ScreenRightControl>(Make("screenRight", null, 3.2f, 0, 25, 30, 90));
+		Make("fixFps", null, 0, 0).AddComponent<FixFps>();
+		Make("background", null, 0, 0, 30, 800, 480, "background").AddComponent<control_Background>();
+		Make("screenCenter", null, 0, 0, 25, 500, 500).AddComponent<ScreenCenterControl>();
+		Make("screenLeft", null, -3.2f, 0, 25, 30, 90).AddComponent<ScreenLeftControl>();
+		Make("screenRight", null, 3.2f, 0, 25, 30, 90).AddComponent<ScreenRightControl>();
 		Prefab(Make("sound", null, 0, 0)).AddComponent<AudioSource>();
 
 		// Tiles: brick, stone, water and walls stop tanks; blank and sand tiles are crossed.
@@ -200,7 +192,7 @@ public static class Scenes
 		// The map sits in a frame where a tile steps one unit, scaled onto the player's grid.
 		GameObject mapFrame = Make("mapFrame", null, 0.0626f * scaleX, -0.0615f * scaleY);
 		mapFrame.transform.localScale = new Vector3(0.17748f * scaleX, 0.1812f * scaleY, 1);
-		MapControl map = Script<MapControl>(Make("map", mapFrame.transform, 0, 0));
+		MapControl map = Make("map", mapFrame.transform, 0, 0).AddComponent<MapControl>();
 		GameObject borders = Make("borders", null, 0, 0);
 		borders.transform.localScale = new Vector3(scaleX, scaleY, 1);
 		map.lineNgangLeft = Box(Make("lineNgangLeft", borders.transform, -2.345f, 0, 0, 5, 500, "border"), false);
@@ -208,31 +200,31 @@ public static class Scenes
 		map.lineNgangTop = Box(Make("lineNgangTop", borders.transform, 0, 2.395f, 0, 500, 5, "border"), false);
 		map.lineNgangBot = Box(Make("lineNgangBot", borders.transform, 0, -2.42f, 0, 500, 5, "border"), false);
 
-		Script<PlayerControl>(Make("player", null, 0, 0, 0, 0, 0, "Player"));
-		Script<EnemyControl>(Make("enemy", null, 0, 0, 0, 0, 0, "ContainEnemy"));
+		Make("player", null, 0, 0, 0, 0, 0, "Player").AddComponent<PlayerControl>();
+		Make("enemy", null, 0, 0, 0, 0, 0, "ContainEnemy").AddComponent<EnemyControl>();
 
 		// The pause overlay.
 		Prefab(Make("bg", null, 0, 0, 0, 800, 480));
 		foreach (string name in new[] { "btnResume", "btnNewGame", "btnHome" })
 			Prefab(Box(Make(name, null, 0, 0, 0, 100, 30), false));
-		Script<PauseScreenControl>(Make("pause", null, 0, 0));
+		Make("pause", null, 0, 0).AddComponent<PauseScreenControl>();
 
 		// The HUD, in a frame 26 units high.
 		GameObject hud = Make("hud", null, 0, 0, -2);
 		hud.transform.localScale = new Vector3(Screen.height / 2600f, Screen.height / 2600f, 1);
-		Script<InfoLevelBgControl>(Make("infoLevelBg", hud.transform, 0, 0, 0, 120, 60));
-		Script<InfoLevelControl>(Text(Make("infoLevel", hud.transform, -17.4f, 10, -1), ""));
-		Script<InfoPlayerBgControl>(Make("infoPlayerBg", hud.transform, 0, 0, 0, 120, 60));
-		Script<InfoPlayerIconControl>(Make("infoPlayerIcon", hud.transform, 0, 0, 0, 50, 50));
-		Script<InfoPlayerLifeControl>(Text(Make("infoPlayerLife", hud.transform, -16.5f, 6, -1), ""));
-		Script<InfoIconEnemyControl>(Make("infoIconEnemy", hud.transform, 0, 0, 0, 50, 50));
+		Make("infoLevelBg", hud.transform, 0, 0, 0, 120, 60).AddComponent<InfoLevelBgControl>();
+		Text(Make("infoLevel", hud.transform, -17.4f, 10, -1), "").AddComponent<InfoLevelControl>();
+		Make("infoPlayerBg", hud.transform, 0, 0, 0, 120, 60).AddComponent<InfoPlayerBgControl>();
+		Make("infoPlayerIcon", hud.transform, 0, 0, 0, 50, 50).AddComponent<InfoPlayerIconControl>();
+		Text(Make("infoPlayerLife", hud.transform, -16.5f, 6, -1), "").AddComponent<InfoPlayerLifeControl>();
+		Make("infoIconEnemy", hud.transform, 0, 0, 0, 50, 50).AddComponent<InfoIconEnemyControl>();
 		for (int level = 1; level <= 4; level++)
-			Script<InfoLifeEnemyControl>(Text(Make("infoLifeEnemy" + level, hud.transform, 17.4f, 4 - 2.5f * level, -1), "")).id = level;
+			Text(Make("infoLifeEnemy" + level, hud.transform, 17.4f, 4 - 2.5f * level, -1), "0").AddComponent<InfoLifeEnemyControl>().id = level;
 
 		// The pad, at the screen's sides.
 		GameObject pad = Make("pad", null, 0, 0, -0.5f);
 		pad.transform.localScale = new Vector3(scaleX, scaleY, 1);
-		BtnControl btn = Script<BtnControl>(pad);
+		BtnControl btn = pad.AddComponent<BtnControl>();
 		btn.btnUp = Box(Make("btnUp", pad.transform, -3.3f, -0.8f, 0, 40, 40), false);
 		btn.btnDown = Box(Make("btnDown", pad.transform, -3.3f, -1.8f, 0, 40, 40), false);
 		btn.btnLeft = Box(Make("btnLeft", pad.transform, -3.8f, -1.3f, 0, 40, 40), false);
@@ -250,7 +242,7 @@ public static class Scenes
 	// The game over screen: the rank panel with its share button.
 	static void BuildGameOverScreen()
 	{
-		Script<GameOverScreenControl>(Make("gameOver", null, 0, 0));
+		Make("gameOver", null, 0, 0).AddComponent<GameOverScreenControl>();
 		GameObject panel = Make("reward", null, 0, 0, -1, 400, 300);
 		panel.AddComponent<ShareFBScript>();
 		ControlReward reward = panel.AddComponent<ControlReward>();

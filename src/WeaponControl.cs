@@ -25,12 +25,11 @@ public class WeaponControl : BaseControl {
 		}
 		GameObject shot = null;
 		foreach(GameObject b in listBullet){
-			if(b != null && !b.activeSelf){
+			if(!b.activeSelf){
 				shot = b;
 				break;
 			}
 		}
-		listBullet.RemoveAll(b => b == null);
 		if(shot == null){
 			if(listBullet.Count >= totalBullet){
 				return false;
