@@ -45,10 +45,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class Rigidbody2D : Component
-	{
-		public bool isKinematic;
-	}
+	public class Rigidbody2D : Component { }
 
 	public class Collision2D
 	{

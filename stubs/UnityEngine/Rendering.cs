@@ -13,12 +13,10 @@ namespace UnityEngine
 	public class Sprite : Object
 	{
 		internal float unitsWidth, unitsHeight;
-		public Rect rect;
-		public Bounds bounds { get { return new Bounds(Vector3.zero, new Vector3(unitsWidth, unitsHeight, 0)); } }
 
 		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit)
 		{
-			return new Sprite { rect = rect, unitsWidth = rect.width / pixelsPerUnit, unitsHeight = rect.height / pixelsPerUnit, name = texture.name };
+			return new Sprite { unitsWidth = rect.width / pixelsPerUnit, unitsHeight = rect.height / pixelsPerUnit, name = texture.name };
 		}
 	}
 
@@ -26,7 +24,6 @@ namespace UnityEngine
 	{
 		public bool enabled = true;
 		public string sortingLayerName = "Default";
-		public int sortingOrder;
 		public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 	}
 
