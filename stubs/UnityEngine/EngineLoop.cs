@@ -22,7 +22,7 @@ namespace UnityEngine
 		public static Action<string> sceneBuilder;
 		/// <summary>What the game shows outside the scene: scene changes, vibrations, shares, phone calls.</summary>
 		public static TextWriter output = Console.Out;
-		/// <summary>Debug.Log and script errors.</summary>
+		/// <summary>Debug.Log's lines; script errors always go to standard error.</summary>
 		public static TextWriter log = TextWriter.Null;
 		/// <summary>Runs once a frame after the scripts' Update (the tweening library's clock).</summary>
 		public static event Action updated;
@@ -64,8 +64,7 @@ namespace UnityEngine
 		/// <summary>One frame: Start, fixed steps with their contacts, Update, tweens, coroutines, destroys.</summary>
 		public static void Frame()
 		{
-			float dt = 1f / (Application.targetFrameRate > 0 ? Application.targetFrameRate : 60);
-			Time.deltaTime = dt * Time.timeScale;
+			Time.deltaTime = frameTime * Time.timeScale;
 			Time.time += Time.deltaTime;
 			frameCount++;
 			ForEachBehaviour(b => { if (!b.started) { b.started = true; Call(b, "Start"); } });
@@ -98,9 +97,11 @@ namespace UnityEngine
 
 		public static void Run(float seconds)
 		{
-			float dt = 1f / (Application.targetFrameRate > 0 ? Application.targetFrameRate : 60);
-			for (float t = 0; t < seconds - dt / 2; t += dt) Frame();
+			for (float t = 0; t < seconds - frameTime / 2; t += frameTime) Frame();
 		}
+
+		// A frame lasts as long as the game's frame rate asks, 60 a second by default.
+		static float frameTime { get { return 1f / (Application.targetFrameRate > 0 ? Application.targetFrameRate : 60); } }
 
 		static void ForEachBehaviour(Action<MonoBehaviour> action)
 		{
@@ -255,9 +256,7 @@ namespace UnityEngine
 					foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 						f.SetValue(c, Remap(f.GetValue(c), map));
 			}
-			if (copy.activeInHierarchy && !loading)
-				foreach (GameObject g in Tree(copy))
-					if (g.activeInHierarchy) foreach (MonoBehaviour b in Behaviours(g)) Wake(b);
+			Activate(copy);
 			return map[original];
 		}
 

@@ -140,8 +140,9 @@ namespace UnityEngine
 			}
 			for (int i = 0; i < all.Count; i++) all[i].lastBounds = bounds[i];
 			// A collider that is gone or switched off leaves its contacts without a message.
+			HashSet<Collider2D> present = new HashSet<Collider2D>(all);
 			foreach (Tuple<Collider2D, Collider2D> p in contacts)
-				if (!now.Contains(p) && all.Contains(p.Item1) && all.Contains(p.Item2)) Send(p, "Exit");
+				if (!now.Contains(p) && present.Contains(p.Item1) && present.Contains(p.Item2)) Send(p, "Exit");
 			foreach (Tuple<Collider2D, Collider2D> p in now)
 				if (!contacts.Contains(p)) Send(p, "Enter");
 			contacts.Clear();
