@@ -185,6 +185,19 @@ public class PlayerTests
 	}
 
 	[Fact]
+	public void AShotFromTheLeftEdgeStopsAtTheBorderAndTheGunFiresAgain()
+	{
+		Play.Level(1);
+		Play.Do("run 1.2", "press btnLeft", "run 2", "release btnLeft");
+		Near(-2.15f, -2.2f, PlayerTank());
+		Play.Do("tap btnFire 2", "run 0.1");
+		Assert.Empty(Clones("bulletPlayer"));
+		Assert.Contains(Clones("effect_bullet"), e => e.transform.position.x < -2.3f && Math.Abs(e.transform.position.y + 2.2f) < 0.05f);
+		Play.Do("tap btnFire 2");
+		Assert.Single(Clones("bulletPlayer"));
+	}
+
+	[Fact]
 	public void NoMoreBulletsFlyThanTheTankLevelAllows()
 	{
 		// Fire held while facing left, where a bullet flies longer than the gun's 0.05 s between

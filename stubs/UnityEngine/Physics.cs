@@ -29,10 +29,11 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>A box from the sprite's bounds, or of the set size scaled with the object.</summary>
+	/// <summary>A box from the sprite's bounds, or of the set size scaled with the object and moved by
+	/// the offset (on unturned objects).</summary>
 	public class BoxCollider2D : Collider2D
 	{
-		public Vector2 size;
+		public Vector2 size, offset;
 
 		internal override Bounds worldBounds
 		{
@@ -40,7 +41,9 @@ namespace UnityEngine
 			{
 				if (size.x == 0 && size.y == 0) return base.worldBounds;
 				Vector3 s = transform.lossyScale;
-				return SpriteRenderer.Box(transform, new Vector3(size.x * s.x, size.y * s.y, 0));
+				Bounds b = SpriteRenderer.Box(transform, new Vector3(size.x * s.x, size.y * s.y, 0));
+				b.center += new Vector3(offset.x * s.x, offset.y * s.y, 0);
+				return b;
 			}
 		}
 	}
