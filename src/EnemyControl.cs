@@ -24,6 +24,10 @@ public class EnemyControl : BaseControl
 	public GameObject enemyType4Level2;
 	public GameObject	enemyType4Level3;
 	public GameObject	enemyType4Level4;
+	public GameObject	enemyType5Level1;
+	public GameObject	enemyType5Level2;
+	public GameObject	enemyType5Level3;
+	public GameObject	enemyType5Level4;
 	public static List<GameObject> arrayEnemy = null;
 	public static List<GameObject> arrayEnemyView;
 	public static bool enemyPause;
@@ -173,6 +177,12 @@ public class EnemyControl : BaseControl
 		if(arrayEnemyView.Count == 0 && arrayEnemy.Count == 0 && win){
 			enemyPause = false;
 			GameOverScreenControl.nextLevel = true;
+			// A won level opens the next one; Stage stays at most 72, and replaying an earlier
+			// level keeps it.
+			int stage = SelectLevelScreenControl.level < 72 ? SelectLevelScreenControl.level + 1 : 72;
+			if(stage > PlayerPrefs.GetInt("Stage")){
+				PlayerPrefs.SetInt("Stage", stage);
+			}
 			winLevel = true;
 			StartCoroutine("nextLevel");
 			win = false;
@@ -219,8 +229,6 @@ public class EnemyControl : BaseControl
 						}
 					}
 				} else if(SelectLevelScreenControl.level >= 21 && SelectLevelScreenControl.level <= 50){
-					// Here level can be 5, which no case below handles, so enemyObject stays as it
-					// was and that previous prefab is queued again.
 					level = Random.Range(1, 6);
 					int r = Random.Range (1, 5);
 					if(r == 1 || r == 3) {
@@ -339,9 +347,24 @@ public class EnemyControl : BaseControl
 						break;
 					}
 					break;
+				case 5:
+					countTank++;
+					switch(random){
+					case 1:
+						enemyObject = enemyType5Level1;
+						break;
+					case 2:
+						enemyObject = enemyType5Level2;
+						break;
+					case 3:
+						enemyObject = enemyType5Level3;
+						break;
+					case 4:
+						enemyObject = enemyType5Level4;
+						break;
+					}
+					break;
 				}
-				// The prefab is added even when no case matched, so the queue always holds 36
-				// entries.
 				arrayEnemy.Add(enemyObject);
 			}
 		}

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -13,11 +12,7 @@ public class EnemyTests
 
 	static GameObject Enemy(int type, int level)
 	{
-		string name = "enemyType" + type + "Level" + level;
-		if (type < 5) return (GameObject)typeof(EnemyControl).GetField(name).GetValue(Play.Find("enemy").GetComponent<EnemyControl>());
-		// No scene object holds a type 5 prefab, so the entry is the host's prefab table.
-		var prefabs = (Dictionary<string, Object>)typeof(Scenes).GetField("prefabs", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-		return (GameObject)prefabs[name];
+		return (GameObject)typeof(EnemyControl).GetField("enemyType" + type + "Level" + level).GetValue(Play.Find("enemy").GetComponent<EnemyControl>());
 	}
 
 	// Into the enemy container, as EnemyControl places a spawned tank.
@@ -120,10 +115,16 @@ public class EnemyTests
 	[Fact]
 	public void AFreeDrivingTankTurnsBackOnATankFiresAndLosesArmourWhenHit()
 	{
-		Play.Level(1);
+		// Level 30's queue, its first type 5 tank of level 3 moved to the front, spawns it.
+		Play.Level(30);
 		Hold();
+		List<GameObject> queue = EnemyControl.arrayEnemy;
+		GameObject type5 = queue.First(e => e.name == "enemyType5Level3");
+		queue.Remove(type5);
+		queue.Insert(0, type5);
 		Play.Do("run 1.2");
-		GameObject tank = Put(Enemy(5, 2), gunX, -1.5f);
+		GameObject tank = Active("enemyType5Level3").Single();
+		tank.transform.localPosition = new Vector3(gunX, -1.5f, 0);
 		Assert.Contains(Shots(0.3f), s => s.Value.x == gunX);
 		Assert.Equal(180, tank.transform.localEulerAngles.z);
 		Assert.InRange(tank.transform.localPosition.y, -1.82f, -1.76f);
@@ -136,12 +137,12 @@ public class EnemyTests
 		Assert.True(tank.transform.localPosition.y > y + 0.15f);
 
 		Play.Do("tap btnFire 2", "run 0.2");
-		Assert.Empty(Active("enemyType5Level2"));
-		GameObject star = (GameObject)Object.Instantiate(Play.Item("itemStar"));
+		Assert.Empty(Active("enemyType5Level3"));
+		GameObject life = (GameObject)Object.Instantiate(Play.Item("itemLife"));
 		Play.Do("run 0.05");
-		star.transform.position = Active("enemyType5Level1").Single().transform.position;
+		life.transform.position = Active("enemyType5Level2").Single().transform.position;
 		Play.Do("run 0.1");
-		Assert.Single(Active("enemyType5Level4"));
+		Assert.Single(Active("enemyType5Level3"));
 	}
 
 	[Fact]
@@ -177,11 +178,11 @@ public class EnemyTests
 	}
 
 	// Which prefabs each level range draws: types, levels, and the queue places where a level 4 may
-	// stand (a draw of "type 5" repeats the entry before it).
+	// stand.
 	[Theory]
 	[InlineData(20, "123", "134", "5-8 14-18 25-30")]
-	[InlineData(21, "1234", "134", "5-8 15-18 27-29")]
-	[InlineData(51, "1234", "34", "6-7 11-12 16-17 22-23")]
+	[InlineData(21, "12345", "134", "5-8 15-18 27-29")]
+	[InlineData(51, "12345", "34", "6-7 11-12 16-17 22-23")]
 	public void TheQueueHolds36TanksByTheLevelsRules(int level, string types, string levels, string level4At)
 	{
 		Play.Start();
@@ -194,7 +195,7 @@ public class EnemyTests
 		Assert.Equal(levels, string.Concat(queue.Select(e => e.name[15]).Distinct().OrderBy(c => c)));
 		var places = level4At.Split(' ').Select(r => r.Split('-').Select(int.Parse).ToArray());
 		for (int i = 0; i < 36; i++)
-			if (queue[i].name.EndsWith("4") && queue[i] != queue[System.Math.Max(0, i - 1)])
+			if (queue[i].name.EndsWith("4"))
 				Assert.Contains(places, p => p[0] <= i && i <= p[1]);
 	}
 

@@ -263,4 +263,24 @@ public class ScreenTests
 		Play.Do("tap map1");
 		Assert.True(Loaded("PlayScreen"));
 	}
+
+	// Winning level N opens level N + 1, up to 72; a saved Stage already past it stays.
+	[Theory]
+	[InlineData(1, 1, 2)]
+	[InlineData(3, 1, 3)]
+	[InlineData(72, 72, 72)]
+	public void WinningALevelOpensTheNextOne(int stage, int level, int opened)
+	{
+		Play.Start(stage: stage);
+		SelectLevelScreenControl.level = level;
+		Play.Do("load PlayScreen", "run 2");
+		EnemyControl.arrayEnemy.Clear();
+		EnemyControl.arrayEnemyView.Clear();
+		Play.Do("run 2.5", "load SelectLevel");
+		Assert.True(Loaded("GameOverScreen"));
+		Assert.Equal(72 - opened, Active("clock(Clone)").Count());
+		Assert.Equal(-4f, Pos("map" + opened).z);
+		Play.Do("tap map" + opened);
+		Assert.EndsWith("scene: PlayScreen", Play.output.ToString().TrimEnd());
+	}
 }
