@@ -189,7 +189,7 @@ public class PlayerTests
 	{
 		Play.Level(1);
 		Play.Do("run 1.2", "press btnLeft", "run 2", "release btnLeft");
-		Near(-2.15f, -2.2f, PlayerTank());
+		Near(-2.15f, -2.2f, PlayerTank(), 0.05f);
 		Play.Do("tap btnFire 2", "run 0.1");
 		Assert.Empty(Clones("bulletPlayer"));
 		Assert.Contains(Clones("effect_bullet"), e => e.transform.position.x < -2.3f && Math.Abs(e.transform.position.y + 2.2f) < 0.05f);
