@@ -59,11 +59,12 @@ public static class Scenes
 		return o;
 	}
 
-	static GameObject Box(GameObject o, bool trigger, float width = 0, float height = 0)
+	static GameObject Box(GameObject o, bool trigger, float width = 0, float height = 0, float offsetX = 0, float offsetY = 0)
 	{
 		BoxCollider2D box = o.AddComponent<BoxCollider2D>();
 		box.isTrigger = trigger;
 		box.size = new Vector2(width, height);
+		box.offset = new Vector2(offsetX, offsetY);
 		return o;
 	}
 
@@ -195,16 +196,12 @@ public static class Scenes
 		MapControl map = Make("map", mapFrame.transform, 0, 0).AddComponent<MapControl>();
 		GameObject borders = Make("borders", null, 0, 0);
 		borders.transform.localScale = new Vector3(scaleX, scaleY, 1);
-		map.lineNgangLeft = Box(Make("lineNgangLeft", borders.transform, -2.345f, 0, 0, 5, 500, "border"), false, 0.5f, 5);
-		map.lineNgangRight = Box(Make("lineNgangRight", borders.transform, 2.365f, 0, 0, 5, 500, "border"), false, 0.5f, 5);
-		map.lineNgangTop = Box(Make("lineNgangTop", borders.transform, 0, 2.395f, 0, 500, 5, "border"), false, 5, 0.5f);
-		map.lineNgangBot = Box(Make("lineNgangBot", borders.transform, 0, -2.42f, 0, 500, 5, "border"), false, 5, 0.5f);
 		// The colliders are 50 px thick, more than a bullet's step, and grow outward from the inner
 		// face of the 5 px line, where tanks stop.
-		map.lineNgangLeft.GetComponent<BoxCollider2D>().offset = new Vector2(-0.225f, 0);
-		map.lineNgangRight.GetComponent<BoxCollider2D>().offset = new Vector2(0.225f, 0);
-		map.lineNgangTop.GetComponent<BoxCollider2D>().offset = new Vector2(0, 0.225f);
-		map.lineNgangBot.GetComponent<BoxCollider2D>().offset = new Vector2(0, -0.225f);
+		map.lineNgangLeft = Box(Make("lineNgangLeft", borders.transform, -2.345f, 0, 0, 5, 500, "border"), false, 0.5f, 5, -0.225f, 0);
+		map.lineNgangRight = Box(Make("lineNgangRight", borders.transform, 2.365f, 0, 0, 5, 500, "border"), false, 0.5f, 5, 0.225f, 0);
+		map.lineNgangTop = Box(Make("lineNgangTop", borders.transform, 0, 2.395f, 0, 500, 5, "border"), false, 5, 0.5f, 0, 0.225f);
+		map.lineNgangBot = Box(Make("lineNgangBot", borders.transform, 0, -2.42f, 0, 500, 5, "border"), false, 5, 0.5f, 0, -0.225f);
 
 		Make("player", null, 0, 0, 0, 0, 0, "Player").AddComponent<PlayerControl>();
 		Make("enemy", null, 0, 0, 0, 0, 0, "ContainEnemy").AddComponent<EnemyControl>();
