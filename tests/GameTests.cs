@@ -131,11 +131,7 @@ public class GameTests
 	{
 		GameOverScreenControl.nextLevel = false;
 		Play.Start(share: true);
-		SelectLevelScreenControl.level = 5;
-		Play.Do("load PlayScreen", "run 2");
-		EnemyControl.arrayEnemy.Clear();
-		EnemyControl.arrayEnemyView.Clear();
-		Play.Do("run 2.5");
+		Play.Win(5);
 		Assert.EndsWith("scene: GameOverScreen", Play.output.ToString().TrimEnd());
 		Assert.Contains("\"Congratulation! Now you are Lieutenant second class\"", Play.Do("print text"));
 		Play.Do("click btnShare");

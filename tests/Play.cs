@@ -30,6 +30,16 @@ public static class Play
 		Host.Load("PlayScreen");
 	}
 
+	/// <summary>Plays a level and wins it: with the queue and the field emptied, the game over screen loads.</summary>
+	public static void Win(int level)
+	{
+		SelectLevelScreenControl.level = level;
+		Do("load PlayScreen", "run 2");
+		EnemyControl.arrayEnemy.Clear();
+		EnemyControl.arrayEnemyView.Clear();
+		Do("run 2.5");
+	}
+
 	public static string Do(params string[] commands)
 	{
 		string printed = "";

@@ -272,11 +272,8 @@ public class ScreenTests
 	public void WinningALevelOpensTheNextOne(int stage, int level, int opened)
 	{
 		Play.Start(stage: stage);
-		SelectLevelScreenControl.level = level;
-		Play.Do("load PlayScreen", "run 2");
-		EnemyControl.arrayEnemy.Clear();
-		EnemyControl.arrayEnemyView.Clear();
-		Play.Do("run 2.5", "load SelectLevel");
+		Play.Win(level);
+		Play.Do("load SelectLevel");
 		Assert.True(Loaded("GameOverScreen"));
 		Assert.Equal(72 - opened, Active("clock(Clone)").Count());
 		Assert.Equal(-4f, Pos("map" + opened).z);
