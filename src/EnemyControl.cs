@@ -100,8 +100,8 @@ public class EnemyControl : BaseControl
 	void Start(){
 		countTank = 0;
 		createListEnemy ();
-		// totalTank starts at the queue length and counts down as tanks spawn, matching the
-		// countTank numbers that createListEnemy assigned.
+		// totalTank starts at the queue length and counts down as tanks spawn; the front tank's
+		// countTank number is countTank - totalTank + 1.
 		totalTank = arrayEnemy.Count;
 	}
 	void Update () {
@@ -386,30 +386,30 @@ public class EnemyControl : BaseControl
 		yield return new WaitForSeconds (1);
 		Destroy (enemyStart);
 
-		// The front of the queue is spawned. Its level is found by comparing totalTank with the
+		// The front of the queue is spawned. Its level is found by comparing its number with the
 		// numbers recorded for each level, and one entry is then dropped from that level's
 		// InfoLifeEnemyControl list.
 		enemyObject = arrayEnemy[0];
 		for(int i = 0; i < countTankLevel1.Count; i++){
-			if(totalTank == countTankLevel1[i]){
+			if(countTank - totalTank + 1 == countTankLevel1[i]){
 				InfoLifeEnemyControl.listTankLevel1.RemoveAt(0);
 				break;
 			}
 		}
 		for(int i = 0; i < countTankLevel2.Count; i++){
-			if(totalTank == countTankLevel2[i]){
+			if(countTank - totalTank + 1 == countTankLevel2[i]){
 				InfoLifeEnemyControl.listTankLevel2.RemoveAt(0);
 				break;
 			}
 		}
 		for(int i = 0; i < countTankLevel3.Count; i++){
-			if(totalTank == countTankLevel3[i]){
+			if(countTank - totalTank + 1 == countTankLevel3[i]){
 				InfoLifeEnemyControl.listTankLevel3.RemoveAt(0);
 				break;
 			}
 		}
 		for(int i = 0; i < countTankLevel4.Count; i++){
-			if(totalTank == countTankLevel4[i]){
+			if(countTank - totalTank + 1 == countTankLevel4[i]){
 				InfoLifeEnemyControl.listTankLevel4.RemoveAt(0);
 				break;
 			}

@@ -72,7 +72,7 @@ public class EnemyTankControl : BaseControl
 			break;
 		case 7:
 			itemRandom = itemBuild;
-			ConstCommon.eatBuild = true;
+			ConstCommon.eatBuild = !displayItem;
 			break;
 		default:
 			itemRandom = itemStar;

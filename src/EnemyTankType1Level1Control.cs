@@ -129,6 +129,7 @@ public class EnemyTankType1Level1Control : EnemyTankControl
     if (EnemyControl.enemyPause)
     {
       thisTransfrom.DOPause();
+      check = false;
     }
   }
 
@@ -290,11 +291,11 @@ public class EnemyTankType1Level1Control : EnemyTankControl
     {
       if (listRight.Count == 0)
       {
-        directionMove = Vector3.left;
+        directionMove = Vector3.down;
       }
       else if (listLeft.Count == 0)
       {
-        directionMove = Vector3.down;
+        directionMove = Vector3.up;
       }
       else if (listUp.Count == 0)
       {
@@ -364,10 +365,8 @@ public class EnemyTankType1Level1Control : EnemyTankControl
       {
         flag = false;
         idle = true;
-        // StopCoroutine is given a fresh enumerator, so it does not stop a ContinueMove that is
-        // already running.
-        StopCoroutine(ContinueMove());
-        StartCoroutine(ContinueMove());
+        StopCoroutine("ContinueMove");
+        StartCoroutine("ContinueMove");
       }
       else
       {
@@ -701,8 +700,7 @@ public class EnemyTankType1Level1Control : EnemyTankControl
 			var gameObject = (GameObject)Instantiate(enemyType4Level4);
 			gameObject.transform.parent = parentEnemy.transform;
 			gameObject.transform.localPosition = thisTransfrom.localPosition;
-			// The type 4 tank uses a fixed 1.5 scale instead of copying this tank's scale.
-			gameObject.transform.localScale = new Vector3(1.5f,1.5f,1.5f);
+			gameObject.transform.localScale = thisTransfrom.localScale;
 			EnemyTankControl.displayItem = false;
 			Destroy(otherCollider.gameObject);
 			Destroy(this.gameObject);

@@ -46,8 +46,7 @@ public class EnemyTankType1Level4Control : EnemyTankType1Level1Control
   }
 
   /// <summary>
-  /// Swaps to level 3 after 0.05 s. randomItem is called here as well as in OnTriggerEnter2D, so
-  /// one hit calls it twice.
+  /// Swaps to level 3 after 0.05 s and drops a random item.
   /// </summary>
   IEnumerator changeTank()
   {
@@ -92,12 +91,10 @@ public class EnemyTankType1Level4Control : EnemyTankType1Level1Control
       }
       sand.Add(otherCollider.gameObject);
     }
-    // The collisionBullet flag limits this to one downgrade and one pair of randomItem calls per
-    // tank.
+    // The collisionBullet flag limits this to one downgrade and one item drop per tank.
     if (otherCollider.gameObject.tag == "bulletPlayer" && collisionBullet == false)
     {
 	    collisionBullet = true;
-      randomItem(itemProtected, itemBomp, itemBuild, itemClock, itemLife, itemStar, itemWeapon);
       StartCoroutine("changeTank");
     }
 

@@ -90,6 +90,7 @@ public class EnemyTankType2Level1Control : EnemyTankControl {
 		// Update can resume it later.
 		if (EnemyControl.enemyPause) {
 			thisTransfrom.DOPause ();
+			check = false;
 		}
 	}
 
@@ -196,9 +197,9 @@ public class EnemyTankType2Level1Control : EnemyTankControl {
 				}
 			} else if (thisTransfrom.localEulerAngles.z == 270 && sttY < 13) {
 				if (listRight.Count == 0) {
-					directionMove = Vector3.left;
-				} else if (listLeft.Count == 0) {
 					directionMove = Vector3.down;
+				} else if (listLeft.Count == 0) {
+					directionMove = Vector3.up;
 				} else if (listUp.Count == 0) {
 					directionMove = Vector3.right;
 				} else if (listDown.Count == 0) {
@@ -253,8 +254,8 @@ public class EnemyTankType2Level1Control : EnemyTankControl {
 			if (limitRandom > 1000) {
 				flag = false;
 				idle = true;
-				StopCoroutine (ContinueMove ());
-				StartCoroutine (ContinueMove ());
+				StopCoroutine ("ContinueMove");
+				StartCoroutine ("ContinueMove");
 			} else {
 				int tempNum = UnityEngine.Random.Range (0, 4);
 				// A pick equal to the current direction is never taken, so the tank always changes
@@ -546,8 +547,7 @@ public class EnemyTankType2Level1Control : EnemyTankControl {
 			GameObject temp = (GameObject)Instantiate(enemyType4Level4);
             temp.transform.parent = parentEnemy.transform;
 			temp.transform.localPosition = thisTransfrom.localPosition;
-			// The type-4 tank uses a fixed 1.5 scale instead of copying this tank's scale.
-			temp.transform.localScale = new Vector3(1.5f,1.5f,1.5f);
+			temp.transform.localScale = thisTransfrom.localScale;
 			displayItem = false;
 			Destroy(otherCollider.gameObject);
 			Destroy(gameObject);

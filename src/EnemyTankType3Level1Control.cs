@@ -178,8 +178,8 @@ public class EnemyTankType3Level1Control : EnemyTankControl {
 			else if(listDown.Count == 0) directionMove = Vector3.right;
 		}
 		else if(thisTransfrom.localEulerAngles.z == 270 && sttY < 13){
-			if(listRight.Count == 0) directionMove = Vector3.left;
-			else if(listLeft.Count == 0) directionMove = Vector3.down;
+			if(listRight.Count == 0) directionMove = Vector3.down;
+			else if(listLeft.Count == 0) directionMove = Vector3.up;
 			else if(listUp.Count == 0) directionMove = Vector3.right;
 			else if(listDown.Count == 0) directionMove = Vector3.left;
 		}
@@ -232,10 +232,8 @@ public class EnemyTankType3Level1Control : EnemyTankControl {
 			if(limitRandom > 1000){
 				flag = false;
 				idle = true;
-				// StopCoroutine with a new enumerator instance does not stop one that is already
-				// running.
-				StopCoroutine (ContinueMove());
-				StartCoroutine (ContinueMove());
+				StopCoroutine ("ContinueMove");
+				StartCoroutine ("ContinueMove");
 			}
 			else {
 			int rd = Random.Range(0, 4);
@@ -386,9 +384,9 @@ public class EnemyTankType3Level1Control : EnemyTankControl {
 				if(enemyType3Level4 != null){
 					GameObject enemy = enemyType3Level4;
 					enemy = (GameObject)Instantiate(enemy);
+					enemy.transform.parent = this.transform.parent;
 					enemy.transform.localPosition = this.transform.localPosition;
 					enemy.transform.localScale = this.transform.localScale;
-					enemy.transform.parent = this.transform.parent;
 					Destroy(this.gameObject);
 				}
 			}
@@ -498,8 +496,7 @@ public class EnemyTankType3Level1Control : EnemyTankControl {
 				GameObject enemy = (GameObject)Instantiate (enemyType4Level4);
 				enemy.transform.parent = parentEnemy.transform;
 				enemy.transform.localPosition = this.transform.localPosition;
-				// This upgrade uses a fixed scale of 1.5 instead of copying this tank's scale.
-				enemy.transform.localScale = new Vector3(1.5f,1.5f,1.5f);
+				enemy.transform.localScale = this.transform.localScale;
 				displayItem = false;
 				Destroy (otherCollider.gameObject);
 				Destroy (this.gameObject);

@@ -191,10 +191,10 @@ public class EnemyTankType4Level1Control : EnemyTankControl {
 			}
 		} else if (thisTransfrom.localEulerAngles.z == 270f && sttY < 13) {
 			if (listRight.Count == 0) {
-				directionMove = Vector3.left;
+				directionMove = Vector3.down;
 			}
 			else if (listLeft.Count == 0) {
-				directionMove = Vector3.down;
+				directionMove = Vector3.up;
 			}
 			else if (listUp.Count == 0) {
 				directionMove = Vector3.right;
@@ -252,8 +252,8 @@ public class EnemyTankType4Level1Control : EnemyTankControl {
 			if (limitRandom > 1000) {
 				flag = false;
 				idle = true;
-				StopCoroutine (ContinueMove ());
-				StartCoroutine (ContinueMove ());
+				StopCoroutine ("ContinueMove");
+				StartCoroutine ("ContinueMove");
 				break;
 			}
 			int random;
@@ -419,9 +419,9 @@ public class EnemyTankType4Level1Control : EnemyTankControl {
 				if (enemyType4Level4 != null) {
 					GameObject enemyLevel3 = enemyType4Level4;
 					enemyLevel3 = (GameObject)(GameObject.Instantiate (enemyLevel3));
+					enemyLevel3.transform.parent = this.transform.parent;
 					enemyLevel3.transform.localPosition = this.transform.localPosition;
 					enemyLevel3.transform.localScale = this.transform.localScale;
-					enemyLevel3.transform.parent = this.transform.parent;
 					enemyLevel3.tag = "Enemy";
 					Destroy (this.gameObject);
 				}
@@ -527,9 +527,7 @@ public class EnemyTankType4Level1Control : EnemyTankControl {
 			GameObject enemyLevel1 = (GameObject)(GameObject.Instantiate (enemyType4Level4));
 			enemyLevel1.transform.parent = parentEnemy.transform;
 			enemyLevel1.transform.localPosition = this.transform.localPosition;
-			// Unlike the other upgrades, this one sets a fixed scale of 1.5 instead of copying
-			// this tank's scale.
-			enemyLevel1.transform.localScale = new Vector3 (1.5f, 1.5f, 1.5f);
+			enemyLevel1.transform.localScale = this.transform.localScale;
 			displayItem = false;
 			Destroy (otherCollider.gameObject);
 			Destroy (this.gameObject);

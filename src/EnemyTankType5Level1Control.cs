@@ -87,9 +87,9 @@ public class EnemyTankType5Level1Control : EnemyTankControl {
 				if(enemyType5Level4 != null){
 					GameObject gb;
 					gb = (GameObject)Instantiate(enemyType5Level4);
+					gb.transform.parent = transform.parent;
 					gb.transform.localPosition = transform.localPosition;
 					gb.transform.localScale = transform.localScale;
-					gb.transform.parent = transform.parent;
 					gb.tag = "Enemy"; 
 					
 					// Destroy takes effect at the end of the frame, so the rest of Update still
@@ -136,9 +136,7 @@ public class EnemyTankType5Level1Control : EnemyTankControl {
 			}
 					else if(transform.localPosition.y < -2.5f ){
 						Vector3 temp = transform.localPosition;
-						// Below the bottom edge the tank is moved to y = 2.2, the top side, not to
-						// the bottom edge.
-						temp.y = 2.2f;
+						temp.y = -2.21f;
 						transform.localPosition = temp;
 					}
 					else if(transform.localPosition.y > 2.5f ){

@@ -50,8 +50,8 @@ public class EnemyTankType5Level2Control : EnemyTankType5Level1Control {
 	{
 		//dung voi dan player thi thanh ENEMY C
 		if (otherCollider.transform.gameObject.tag == "bulletPlayer") {
-			// The swap runs after 0.05 s, so several bullets in that window can start more than
-			// one swap.
+			// The swap runs after 0.05 s; a later bullet in that window restarts it, so one swap runs.
+			StopCoroutine("changeTank");
 			StartCoroutine("changeTank");
 		}
 		else if (otherCollider.transform.gameObject.tag == "Item_live") {

@@ -54,6 +54,7 @@ public class EnemyTankType5Level3Control : EnemyTankType5Level1Control {
 		if (otherCollider.gameObject.tag == "bulletPlayer") {
 			// Level 3 tanks ignore Item_live and the other items handled in the base class,
 			// leaving them to enemyCollisionItem.
+			StopCoroutine("changeTank");
 			StartCoroutine("changeTank");
 		}else{
 			enemyCollisionItem(otherCollider);

@@ -57,6 +57,7 @@ public class EnemyTankType5Level4Control : EnemyTankType5Level1Control {
 	{
 		//dung voi dan player thi thanh ENEMY C
 		if (otherCollider.gameObject.tag == "bulletPlayer") {
+			StopCoroutine("changeTank");
 			StartCoroutine("changeTank");
 		}else{
 			enemyCollisionItem(otherCollider);

@@ -51,69 +51,68 @@ public class IdentifyBot : IdentifyConstruction
             switch (this.id)
             {
                 case 1:
-                    // listDown holds at most two entries. A third object entering while two are
-                    // held is not stored at all.
-                    if(script_1_1.listDown.Count<2)
+                    // Each object entering is recorded once.
+                    if(!script_1_1.listDown.Contains(other.gameObject))
                     script_1_1.listDown.Add(other.gameObject);
                     break;
                 case 2:
-                    if (script_1_2.listDown.Count < 2)
+                    if(!script_1_2.listDown.Contains(other.gameObject))
                         script_1_2.listDown.Add(other.gameObject);
                     break;
                 case 3:
-                    if (script_1_3.listDown.Count < 2)
+                    if(!script_1_3.listDown.Contains(other.gameObject))
                         script_1_3.listDown.Add(other.gameObject);
                     break;
                 case 4:
-                    if (script_1_4.listDown.Count < 2)
+                    if(!script_1_4.listDown.Contains(other.gameObject))
                         script_1_4.listDown.Add(other.gameObject);
                     break;
                 case 5:
-                    if (script_2_1.listDown.Count < 2)
+                    if(!script_2_1.listDown.Contains(other.gameObject))
                         script_2_1.listDown.Add(other.gameObject);
                     break;
                 case 6:
-                    if (script_2_2.listDown.Count < 2)
+                    if(!script_2_2.listDown.Contains(other.gameObject))
                         script_2_2.listDown.Add(other.gameObject);
                     break;
                 case 7:
-                    if (script_2_3.listDown.Count < 2)
+                    if(!script_2_3.listDown.Contains(other.gameObject))
                         script_2_3.listDown.Add(other.gameObject);
                     break;
                 case 8:
-                    if (script_2_4.listDown.Count < 2)
+                    if(!script_2_4.listDown.Contains(other.gameObject))
                         script_2_4.listDown.Add(other.gameObject);
                     break;
                 case 9:
-                    if (script_3_1.listDown.Count < 2)
+                    if(!script_3_1.listDown.Contains(other.gameObject))
                         script_3_1.listDown.Add(other.gameObject);
                     break;
                 case 10:
-                    if (script_3_2.listDown.Count < 2)
+                    if(!script_3_2.listDown.Contains(other.gameObject))
                         script_3_2.listDown.Add(other.gameObject);
                     break;
                 case 11:
-                    if (script_3_3.listDown.Count < 2)
+                    if(!script_3_3.listDown.Contains(other.gameObject))
                         script_3_3.listDown.Add(other.gameObject);
                     break;
                 case 12:
-                    if (script_3_4.listDown.Count < 2)
+                    if(!script_3_4.listDown.Contains(other.gameObject))
                         script_3_4.listDown.Add(other.gameObject);
                     break;
                 case 13:
-                    if (script_4_1.listDown.Count < 2)
+                    if(!script_4_1.listDown.Contains(other.gameObject))
                         script_4_1.listDown.Add(other.gameObject);
                     break;
                 case 14:
-                    if (script_4_2.listDown.Count < 2)
+                    if(!script_4_2.listDown.Contains(other.gameObject))
                         script_4_2.listDown.Add(other.gameObject);
                     break;
                 case 15:
-                    if (script_4_3.listDown.Count < 2)
+                    if(!script_4_3.listDown.Contains(other.gameObject))
                         script_4_3.listDown.Add(other.gameObject);
                     break;
                 case 16:
-                    if (script_4_4.listDown.Count < 2)
+                    if(!script_4_4.listDown.Contains(other.gameObject))
                         script_4_4.listDown.Add(other.gameObject);
                     break;
 
@@ -149,73 +148,69 @@ public class IdentifyBot : IdentifyConstruction
             switch (this.id)
             {
                 case 1:
-                    // The Count check keeps RemoveAt(0) from throwing on an empty list. This
-                    // always drops the oldest entry, whichever object actually left. An exit also
-                    // removes an entry when the leaving object was skipped at the two-entry cap.
-                    // For example, with three objects inside and two held, one exit leaves a
-                    // single entry even though two objects remain.
+                    // The object that left is removed, whichever entry it is.
                     if (script_1_1.listDown.Count> 0)
-                        script_1_1.listDown.RemoveAt(0);
+                        script_1_1.listDown.Remove(other.gameObject);
                     break;
                 case 2:
                     if (script_1_2.listDown.Count > 0)
-                        script_1_2.listDown.RemoveAt(0);
+                        script_1_2.listDown.Remove(other.gameObject);
                     break;
                 case 3:
                     if (script_1_3.listDown.Count > 0)
-                        script_1_3.listDown.RemoveAt(0);
+                        script_1_3.listDown.Remove(other.gameObject);
                     break;
                 case 4:
                     if (script_1_4.listDown.Count > 0)
-                        script_1_4.listDown.RemoveAt(0);
+                        script_1_4.listDown.Remove(other.gameObject);
                     break;
                 case 5:
                     if (script_2_1.listDown.Count > 0)
-                        script_2_1.listDown.RemoveAt(0);
+                        script_2_1.listDown.Remove(other.gameObject);
                     break;
                 case 6:
                     if (script_2_2.listDown.Count > 0)
-                        script_2_2.listDown.RemoveAt(0);
+                        script_2_2.listDown.Remove(other.gameObject);
                     break;
                 case 7:
                     if (script_2_3.listDown.Count > 0)
-                        script_2_3.listDown.RemoveAt(0);
+                        script_2_3.listDown.Remove(other.gameObject);
                     break;
                 case 8:
                     if (script_2_4.listDown.Count > 0)
-                        script_2_4.listDown.RemoveAt(0);
+                        script_2_4.listDown.Remove(other.gameObject);
                     break;
                 case 9:
                     if (script_3_1.listDown.Count > 0)
-                        script_3_1.listDown.RemoveAt(0);
+                        script_3_1.listDown.Remove(other.gameObject);
                     break;
                 case 10:
                     if (script_3_2.listDown.Count > 0)
-                        script_3_2.listDown.RemoveAt(0);
+                        script_3_2.listDown.Remove(other.gameObject);
                     break;
                 case 11:
                     if (script_3_3.listDown.Count > 0)
-                        script_3_3.listDown.RemoveAt(0);
+                        script_3_3.listDown.Remove(other.gameObject);
                     break;
                 case 12:
                     if (script_3_4.listDown.Count > 0)
-                        script_3_4.listDown.RemoveAt(0);
+                        script_3_4.listDown.Remove(other.gameObject);
                     break;
                 case 13:
                     if (script_4_1.listDown.Count > 0)
-                        script_4_1.listDown.RemoveAt(0);
+                        script_4_1.listDown.Remove(other.gameObject);
                     break;
                 case 14:
                     if (script_4_2.listDown.Count > 0)
-                        script_4_2.listDown.RemoveAt(0);
+                        script_4_2.listDown.Remove(other.gameObject);
                     break;
                 case 15:
                     if (script_4_3.listDown.Count > 0)
-                        script_4_3.listDown.RemoveAt(0);
+                        script_4_3.listDown.Remove(other.gameObject);
                     break;
                 case 16:
                     if (script_4_4.listDown.Count > 0)
-                        script_4_4.listDown.RemoveAt(0);
+                        script_4_4.listDown.Remove(other.gameObject);
                     break;
 
             }

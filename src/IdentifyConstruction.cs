@@ -139,10 +139,8 @@ public class IdentifyConstruction : MonoBehaviour {
 					// frame. The flag is never cleared here, so the control script must reset it
 					// for the tank to react again.
 					if(!script_1_1.collision){
-						// listUp holds at most two entries. A third simultaneous contact is not
-						// recorded, but exits still remove entries, so the count can drop to zero
-						// while something is still inside the sensor.
-						if(script_1_1.listUp.Count < 2){
+						// Each contact is recorded once, and only its own exit removes it.
+						if(!script_1_1.listUp.Contains(other.gameObject)){
 							script_1_1.listUp.Add(other.gameObject);
 						}
 						// The flag must be set before RandomDirection runs, so the control script
@@ -153,7 +151,7 @@ public class IdentifyConstruction : MonoBehaviour {
 					break;
 				case 2:
 					if(!script_1_2.collision){
-						if(script_1_2.listUp.Count < 2){
+						if(!script_1_2.listUp.Contains(other.gameObject)){
 							script_1_2.listUp.Add(other.gameObject);
 						}
 						script_1_2.collision = true;
@@ -162,7 +160,7 @@ public class IdentifyConstruction : MonoBehaviour {
 					break;
 				case 3:
 					if(!script_1_3.collision){
-						if(script_1_3.listUp.Count < 2){
+						if(!script_1_3.listUp.Contains(other.gameObject)){
 							script_1_3.listUp.Add(other.gameObject);
 						}
 						script_1_3.collision = true;
@@ -171,7 +169,7 @@ public class IdentifyConstruction : MonoBehaviour {
 					break;
 				case 4:
 					if(!script_1_4.collision){
-						if(script_1_4.listUp.Count < 2){
+						if(!script_1_4.listUp.Contains(other.gameObject)){
 							script_1_4.listUp.Add(other.gameObject);
 						}
 						script_1_4.collision = true;
@@ -180,7 +178,7 @@ public class IdentifyConstruction : MonoBehaviour {
 					break;
 				case 5:
 					if(!script_2_1.collision){
-						if(script_2_1.listUp.Count < 2){
+						if(!script_2_1.listUp.Contains(other.gameObject)){
 							script_2_1.listUp.Add(other.gameObject);
 						}
 						script_2_1.collision = true;
@@ -189,7 +187,7 @@ public class IdentifyConstruction : MonoBehaviour {
 					break;
 				case 6:
 					if(!script_2_2.collision){
-						if(script_2_2.listUp.Count < 2){
+						if(!script_2_2.listUp.Contains(other.gameObject)){
 							script_2_2.listUp.Add(other.gameObject);
 						}
 						script_2_2.collision = true;
@@ -198,7 +196,7 @@ public class IdentifyConstruction : MonoBehaviour {
 					break;
 				case 7:
 					if(!script_2_3.collision){
-						if(script_2_3.listUp.Count < 2){
+						if(!script_2_3.listUp.Contains(other.gameObject)){
 							script_2_3.listUp.Add(other.gameObject);
 						}
 						script_2_3.collision = true;
@@ -207,7 +205,7 @@ public class IdentifyConstruction : MonoBehaviour {
 					break;
 				case 8:
 					if(!script_2_4.collision){
-						if(script_2_4.listUp.Count < 2){
+						if(!script_2_4.listUp.Contains(other.gameObject)){
 							script_2_4.listUp.Add(other.gameObject);
 						}
 						script_2_4.collision = true;
@@ -216,7 +214,7 @@ public class IdentifyConstruction : MonoBehaviour {
 					break;
 				case 9:
 					if(!script_3_1.collision){
-						if(script_3_1.listUp.Count < 2){
+						if(!script_3_1.listUp.Contains(other.gameObject)){
 							script_3_1.listUp.Add(other.gameObject);
 						}
 						script_3_1.collision = true;
@@ -225,7 +223,7 @@ public class IdentifyConstruction : MonoBehaviour {
 					break;
 				case 10:
 					if(!script_3_2.collision){
-						if(script_3_2.listUp.Count < 2){
+						if(!script_3_2.listUp.Contains(other.gameObject)){
 							script_3_2.listUp.Add(other.gameObject);
 						}
 						script_3_2.collision = true;
@@ -234,7 +232,7 @@ public class IdentifyConstruction : MonoBehaviour {
 					break;
 				case 11:
 					if(!script_3_3.collision){
-						if(script_3_3.listUp.Count < 2){
+						if(!script_3_3.listUp.Contains(other.gameObject)){
 							script_3_3.listUp.Add(other.gameObject);
 						}
 						script_3_3.collision = true;
@@ -243,7 +241,7 @@ public class IdentifyConstruction : MonoBehaviour {
 					break;
 				case 12:
 					if(!script_3_4.collision){
-						if(script_3_4.listUp.Count < 2){
+						if(!script_3_4.listUp.Contains(other.gameObject)){
 							script_3_4.listUp.Add(other.gameObject);
 						}
 						script_3_4.collision = true;
@@ -252,7 +250,7 @@ public class IdentifyConstruction : MonoBehaviour {
 					break;
 				case 13:
 					if(!script_4_1.collision){
-						if(script_4_1.listUp.Count < 2){
+						if(!script_4_1.listUp.Contains(other.gameObject)){
 							script_4_1.listUp.Add(other.gameObject);
 						}
 						script_4_1.collision = true;
@@ -261,7 +259,7 @@ public class IdentifyConstruction : MonoBehaviour {
 					break;
 				case 14:
 					if(!script_4_2.collision){
-						if(script_4_2.listUp.Count < 2){
+						if(!script_4_2.listUp.Contains(other.gameObject)){
 							script_4_2.listUp.Add(other.gameObject);
 						}
 						script_4_2.collision = true;
@@ -270,7 +268,7 @@ public class IdentifyConstruction : MonoBehaviour {
 					break;
 				case 15:
 					if(!script_4_3.collision){
-						if(script_4_3.listUp.Count < 2){
+						if(!script_4_3.listUp.Contains(other.gameObject)){
 							script_4_3.listUp.Add(other.gameObject);
 						}
 						script_4_3.collision = true;
@@ -279,7 +277,7 @@ public class IdentifyConstruction : MonoBehaviour {
 					break;
 				case 16:
 					if(!script_4_4.collision){
-						if(script_4_4.listUp.Count < 2){
+						if(!script_4_4.listUp.Contains(other.gameObject)){
 							script_4_4.listUp.Add(other.gameObject);
 						}
 						script_4_4.collision = true;
@@ -291,8 +289,8 @@ public class IdentifyConstruction : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Exits are not matched to entries. Whatever object leaves, the oldest entry at index 0 is
-	/// removed. The list therefore tracks how many blockers are ahead, not which ones.
+	/// Each exit removes the object that left, so the list holds the recorded blockers still
+	/// ahead.
 	/// </summary>
 	void OnTriggerExit2D(Collider2D other){
 		if (other.gameObject.CompareTag ("construction_stone") || 
@@ -311,85 +309,83 @@ public class IdentifyConstruction : MonoBehaviour {
 			other.gameObject.CompareTag ("construction_boss")) {
 				switch(id){
 				case 1:
-					// The guard keeps RemoveAt from throwing when an exit arrives for a contact
-					// that was never added, for example a third one skipped by the two-entry cap.
 					if(script_1_1.listUp.Count > 0){
-					    script_1_1.listUp.RemoveAt(0);  
+					    script_1_1.listUp.Remove(other.gameObject);  
 					}
 					break;
 				case 2:
 					if(script_1_2.listUp.Count > 0){
-					    script_1_2.listUp.RemoveAt(0);  
+					    script_1_2.listUp.Remove(other.gameObject);  
 					}
 					break;
 				case 3:
 					if(script_1_3.listUp.Count > 0){
-					    script_1_3.listUp.RemoveAt(0);  
+					    script_1_3.listUp.Remove(other.gameObject);  
 					}
 					break;
 				case 4:
 					if(script_1_4.listUp.Count > 0){
-					    script_1_4.listUp.RemoveAt(0);  
+					    script_1_4.listUp.Remove(other.gameObject);  
 					}
 					break;
 				case 5:
 					if(script_2_1.listUp.Count > 0){
-					    script_2_1.listUp.RemoveAt(0);  
+					    script_2_1.listUp.Remove(other.gameObject);  
 					}
 					break;
 				case 6:
 					if(script_2_2.listUp.Count > 0){
-					    script_2_2.listUp.RemoveAt(0);  
+					    script_2_2.listUp.Remove(other.gameObject);  
 					}
 					break;
 				case 7:
 					if(script_2_3.listUp.Count > 0){
-					    script_2_3.listUp.RemoveAt(0);  
+					    script_2_3.listUp.Remove(other.gameObject);  
 					}
 					break;
 				case 8:
 					if(script_2_4.listUp.Count > 0){
-					    script_2_4.listUp.RemoveAt(0);  
+					    script_2_4.listUp.Remove(other.gameObject);  
 					}
 					break;
 				case 9:
 					if(script_3_1.listUp.Count > 0){
-					    script_3_1.listUp.RemoveAt(0);  
+					    script_3_1.listUp.Remove(other.gameObject);  
 					}
 					break;
 				case 10:
 					if(script_3_2.listUp.Count > 0){
-					    script_3_2.listUp.RemoveAt(0);  
+					    script_3_2.listUp.Remove(other.gameObject);  
 					}
 					break;
 				case 11:
 					if(script_3_3.listUp.Count > 0){
-						script_3_3.listUp.RemoveAt(0);
+						script_3_3.listUp.Remove(other.gameObject);
 					}
 					break;
 				case 12:
 					if(script_3_4.listUp.Count > 0){
-					    script_3_4.listUp.RemoveAt(0);  
+					    script_3_4.listUp.Remove(other.gameObject);  
 					}
 					break;
 				case 13:
 					if(script_4_1.listUp.Count > 0){
-					    script_4_1.listUp.RemoveAt(0);  
+					    script_4_1.listUp.Remove(other.gameObject);  
 					}
 					break;
 				case 14:
 					if(script_4_2.listUp.Count > 0){
-					    script_4_2.listUp.RemoveAt(0);  
+					    script_4_2.listUp.Remove(other.gameObject);  
 					}
 					break;
 				case 15:
 					if(script_4_3.listUp.Count > 0){
-					    script_4_3.listUp.RemoveAt(0);  
+					    script_4_3.listUp.Remove(other.gameObject);  
 					}
 					break;
 				case 16:
 					if(script_4_4.listUp.Count > 0){
-					    script_4_4.listUp.RemoveAt(0);  
+					    script_4_4.listUp.Remove(other.gameObject);  
 					}
 					break;
                 }

@@ -50,84 +50,83 @@ public class IdentifyLeft : IdentifyConstruction {
 			other.gameObject.CompareTag ("construction_boss")) {
 				switch(id){
 				case 1:
-					// At most two blockers are recorded on this side. Beyond that, contacts are
-					// dropped while their exits still shrink the list.
-					if(script_1_1.listLeft.Count < 2){
+					// Each blocker on this side is recorded once.
+					if(!script_1_1.listLeft.Contains(other.gameObject)){
 						script_1_1.listLeft.Add(other.gameObject);
 					}
 					break;
 				case 2:
-					if(script_1_2.listLeft.Count < 2){
+					if(!script_1_2.listLeft.Contains(other.gameObject)){
 						script_1_2.listLeft.Add(other.gameObject);
 					}
 					break;
 				case 3:
-					if(script_1_3.listLeft.Count < 2){
+					if(!script_1_3.listLeft.Contains(other.gameObject)){
 						script_1_3.listLeft.Add(other.gameObject);
 					}
 					break;
 				case 4:
-					if(script_1_4.listLeft.Count < 2){
+					if(!script_1_4.listLeft.Contains(other.gameObject)){
 						script_1_4.listLeft.Add(other.gameObject);
 					}
 					break;
 				case 5:
-					if(script_2_1.listLeft.Count < 2){
+					if(!script_2_1.listLeft.Contains(other.gameObject)){
 						script_2_1.listLeft.Add(other.gameObject);
 					}
 					break;
 				case 6:
-					if(script_2_2.listLeft.Count < 2){
+					if(!script_2_2.listLeft.Contains(other.gameObject)){
 						script_2_2.listLeft.Add(other.gameObject);
 					}
 					break;
 				case 7:
-					if(script_2_3.listLeft.Count < 2){
+					if(!script_2_3.listLeft.Contains(other.gameObject)){
 						script_2_3.listLeft.Add(other.gameObject);
 					}
 					break;
 				case 8:
-					if(script_2_4.listLeft.Count < 2){
+					if(!script_2_4.listLeft.Contains(other.gameObject)){
 						script_2_4.listLeft.Add(other.gameObject);
 					}
 					break;
 				case 9:
-					if(script_3_1.listLeft.Count < 2){
+					if(!script_3_1.listLeft.Contains(other.gameObject)){
 						script_3_1.listLeft.Add(other.gameObject);
 					}
 					break;
 				case 10:
-					if(script_3_2.listLeft.Count < 2){
+					if(!script_3_2.listLeft.Contains(other.gameObject)){
 						script_3_2.listLeft.Add(other.gameObject);
 					}
 					break;
 				case 11:
-					if(script_3_3.listLeft.Count < 2){
+					if(!script_3_3.listLeft.Contains(other.gameObject)){
 						script_3_3.listLeft.Add(other.gameObject);
 					}
 					break;
 				case 12:
-					if(script_3_4.listLeft.Count < 2){
+					if(!script_3_4.listLeft.Contains(other.gameObject)){
 						script_3_4.listLeft.Add(other.gameObject);
 					}
 					break;
 				case 13:
-					if(script_4_1.listLeft.Count < 2){
+					if(!script_4_1.listLeft.Contains(other.gameObject)){
 						script_4_1.listLeft.Add(other.gameObject);
 					}
 					break;
 				case 14:
-					if(script_4_2.listLeft.Count < 2){
+					if(!script_4_2.listLeft.Contains(other.gameObject)){
 						script_4_2.listLeft.Add(other.gameObject);
 					}
 					break;
 				case 15:
-					if(script_4_3.listLeft.Count < 2){
+					if(!script_4_3.listLeft.Contains(other.gameObject)){
 						script_4_3.listLeft.Add(other.gameObject);
 					}
 					break;
 				case 16:
-					if(script_4_4.listLeft.Count < 2){
+					if(!script_4_4.listLeft.Contains(other.gameObject)){
 						script_4_4.listLeft.Add(other.gameObject);
 					}
 					break;
@@ -137,9 +136,8 @@ public class IdentifyLeft : IdentifyConstruction {
 	}
 	
 	/// <summary>
-	/// Each exit of a listed tag removes the oldest entry, whichever object actually left. A
-	/// non-empty listLeft means only that more tagged objects have entered than left, capped at
-	/// two.
+	/// Each exit of a listed tag removes the object that left, so a non-empty listLeft means a
+	/// recorded blocker is still beside the tank.
 	/// </summary>
 	void OnTriggerExit2D(Collider2D other){
 		if (other.gameObject.CompareTag ("construction_stone") || 
@@ -159,84 +157,83 @@ public class IdentifyLeft : IdentifyConstruction {
 			
 				switch(id){
 				case 1:
-					// The guard prevents an exception when exits outnumber recorded entries.
 					if(script_1_1.listLeft.Count > 0){
-					    script_1_1.listLeft.RemoveAt(0);  
+					    script_1_1.listLeft.Remove(other.gameObject);  
 					}
 					break;
 				case 2:
 					if(script_1_2.listLeft.Count > 0){
-					    script_1_2.listLeft.RemoveAt(0);  
+					    script_1_2.listLeft.Remove(other.gameObject);  
 					}
 					break;
 				case 3:
 					if(script_1_3.listLeft.Count > 0){
-					    script_1_3.listLeft.RemoveAt(0);  
+					    script_1_3.listLeft.Remove(other.gameObject);  
 					}
 					break;
 				case 4:
 					if(script_1_4.listLeft.Count > 0){
-					    script_1_4.listLeft.RemoveAt(0);  
+					    script_1_4.listLeft.Remove(other.gameObject);  
 					}
 					break;
 				case 5:
 					if(script_2_1.listLeft.Count > 0){
-					    script_2_1.listLeft.RemoveAt(0);  
+					    script_2_1.listLeft.Remove(other.gameObject);  
 					}
 					break;
 				case 6:
 					if(script_2_2.listLeft.Count > 0){
-					    script_2_2.listLeft.RemoveAt(0);  
+					    script_2_2.listLeft.Remove(other.gameObject);  
 					}
 					break;
 				case 7:
 					if(script_2_3.listLeft.Count > 0){
-					    script_2_3.listLeft.RemoveAt(0);  
+					    script_2_3.listLeft.Remove(other.gameObject);  
 					}
 					break;
 				case 8:
 					if(script_2_4.listLeft.Count > 0){
-					    script_2_4.listLeft.RemoveAt(0);  
+					    script_2_4.listLeft.Remove(other.gameObject);  
 					}
 					break;
 				case 9:
 					if(script_3_1.listLeft.Count > 0){
-					    script_3_1.listLeft.RemoveAt(0);  
+					    script_3_1.listLeft.Remove(other.gameObject);  
 					}
 					break;
 				case 10:
 					if(script_3_2.listLeft.Count > 0){
-					    script_3_2.listLeft.RemoveAt(0);  
+					    script_3_2.listLeft.Remove(other.gameObject);  
 					}
 					break;
 				case 11:
 					if(script_3_3.listLeft.Count > 0){
-						script_3_3.listLeft.RemoveAt(0);
+						script_3_3.listLeft.Remove(other.gameObject);
 					}
 					break;
 				case 12:
 					if(script_3_4.listLeft.Count > 0){
-					    script_3_4.listLeft.RemoveAt(0);  
+					    script_3_4.listLeft.Remove(other.gameObject);  
 					}
 					break;
 				case 13:
 					if(script_4_1.listLeft.Count > 0){
-					    script_4_1.listLeft.RemoveAt(0);  
+					    script_4_1.listLeft.Remove(other.gameObject);  
 					}
 					break;
 				case 14:
 					if(script_4_2.listLeft.Count > 0){
-					    script_4_2.listLeft.RemoveAt(0);  
+					    script_4_2.listLeft.Remove(other.gameObject);  
 					}
 					break;
 				case 15:
 					if(script_4_3.listLeft.Count > 0){
-					    script_4_3.listLeft.RemoveAt(0);  
+					    script_4_3.listLeft.Remove(other.gameObject);  
 					}
 					break;
 				case 16:
 					if(script_4_4.listLeft.Count > 0){
-					    script_4_4.listLeft.RemoveAt(0);  
+					    script_4_4.listLeft.Remove(other.gameObject);  
 					}
 					break;
 				}

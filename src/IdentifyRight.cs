@@ -27,7 +27,7 @@ public class IdentifyRight : IdentifyConstruction {
 	
 	/// <summary>
 	/// The entry tag list here is shorter than the exit list below. Brick walls, stone walls and
-	/// the player are not recorded on entry, yet each of their exits still pops an entry.
+	/// the player are not recorded on entry, so their exits find nothing to remove.
 	/// </summary>
 	void OnTriggerEnter2D(Collider2D other){
 		
@@ -45,83 +45,83 @@ public class IdentifyRight : IdentifyConstruction {
 				// Ids outside 1 to 16 fall through, and nothing is recorded.
 				switch(id){
 				case 1:
-					// The list is capped at two entries, the same as the other sensors.
-					if(script_1_1.listRight.Count < 2){
+					// Each blocker is recorded once, the same as on the other sensors.
+					if(!script_1_1.listRight.Contains(other.gameObject)){
 						script_1_1.listRight.Add(other.gameObject);
 					}
 					break;
 				case 2:
-					if(script_1_2.listRight.Count < 2){
+					if(!script_1_2.listRight.Contains(other.gameObject)){
 						script_1_2.listRight.Add(other.gameObject);
 					}
 					break;
 				case 3:
-					if(script_1_3.listRight.Count < 2){
+					if(!script_1_3.listRight.Contains(other.gameObject)){
 						script_1_3.listRight.Add(other.gameObject);
 					}
 					break;
 				case 4:
-					if(script_1_4.listRight.Count < 2){
+					if(!script_1_4.listRight.Contains(other.gameObject)){
 						script_1_4.listRight.Add(other.gameObject);
 					}
 					break;
 				case 5:
-					if(script_2_1.listRight.Count < 2){
+					if(!script_2_1.listRight.Contains(other.gameObject)){
 						script_2_1.listRight.Add(other.gameObject);
 					}
 					break;
 				case 6:
-					if(script_2_2.listRight.Count < 2){
+					if(!script_2_2.listRight.Contains(other.gameObject)){
 						script_2_2.listRight.Add(other.gameObject);
 					}
 					break;
 				case 7:
-					if(script_2_3.listRight.Count < 2){
+					if(!script_2_3.listRight.Contains(other.gameObject)){
 						script_2_3.listRight.Add(other.gameObject);
 					}
 					break;
 				case 8:
-					if(script_2_4.listRight.Count < 2){
+					if(!script_2_4.listRight.Contains(other.gameObject)){
 						script_2_4.listRight.Add(other.gameObject);
 					}
 					break;
 				case 9:
-					if(script_3_1.listRight.Count < 2){
+					if(!script_3_1.listRight.Contains(other.gameObject)){
 						script_3_1.listRight.Add(other.gameObject);
 					}
 					break;
 				case 10:
-					if(script_3_2.listRight.Count < 2){
+					if(!script_3_2.listRight.Contains(other.gameObject)){
 						script_3_2.listRight.Add(other.gameObject);
 					}
 					break;
 				case 11:
-					if(script_3_3.listRight.Count < 2){
+					if(!script_3_3.listRight.Contains(other.gameObject)){
 						script_3_3.listRight.Add(other.gameObject);
 					}
 					break;
 				case 12:
-					if(script_3_4.listRight.Count < 2){
+					if(!script_3_4.listRight.Contains(other.gameObject)){
 						script_3_4.listRight.Add(other.gameObject);
 					}
 					break;
 				case 13:
-					if(script_4_1.listRight.Count < 2){
+					if(!script_4_1.listRight.Contains(other.gameObject)){
 						script_4_1.listRight.Add(other.gameObject);
 					}
 					break;
 				case 14:
-					if(script_4_2.listRight.Count < 2){
+					if(!script_4_2.listRight.Contains(other.gameObject)){
 						script_4_2.listRight.Add(other.gameObject);
 					}
 					break;
 				case 15:
-					if(script_4_3.listRight.Count < 2){
+					if(!script_4_3.listRight.Contains(other.gameObject)){
 						script_4_3.listRight.Add(other.gameObject);
 					}
 					break;
 				case 16:
-					if(script_4_4.listRight.Count < 2){
+					if(!script_4_4.listRight.Contains(other.gameObject)){
 						script_4_4.listRight.Add(other.gameObject);
 					}
 					break;
@@ -130,8 +130,8 @@ public class IdentifyRight : IdentifyConstruction {
 	}
 	
 	/// <summary>
-	/// Exits remove from the front regardless of which object left. The count therefore reflects
-	/// entries minus exits of listed tags, bounded below by zero through the guard.
+	/// Each exit removes the object that left, so the list holds the recorded blockers still
+	/// inside.
 	/// </summary>
 	void OnTriggerExit2D(Collider2D other){
 		if (other.gameObject.CompareTag ("construction_stone") || 
@@ -150,85 +150,83 @@ public class IdentifyRight : IdentifyConstruction {
 			
 				switch(id){
 				case 1:
-					// Skipping the removal on an empty list avoids an ArgumentOutOfRangeException
-					// from RemoveAt.
 					if(script_1_1.listRight.Count > 0){
-						script_1_1.listRight.RemoveAt(0);  
+						script_1_1.listRight.Remove(other.gameObject);  
 					}
 					break;
 				case 2:
 					if(script_1_2.listRight.Count > 0){
-						script_1_2.listRight.RemoveAt(0);  
+						script_1_2.listRight.Remove(other.gameObject);  
 					}
 					break;
 				case 3:
 					if(script_1_3.listRight.Count > 0){
-						script_1_3.listRight.RemoveAt(0);  
+						script_1_3.listRight.Remove(other.gameObject);  
 					}
 					break;
 				case 4:
 					if(script_1_4.listRight.Count > 0){
-						script_1_4.listRight.RemoveAt(0);  
+						script_1_4.listRight.Remove(other.gameObject);  
 					}
 					break;
 				case 5:
 					if(script_2_1.listRight.Count > 0){
-						script_2_1.listRight.RemoveAt(0);  
+						script_2_1.listRight.Remove(other.gameObject);  
 					}
 					break;
 				case 6:
 					if(script_2_2.listRight.Count > 0){
-						script_2_2.listRight.RemoveAt(0);  
+						script_2_2.listRight.Remove(other.gameObject);  
 					}
 					break;
 				case 7:
 					if(script_2_3.listRight.Count > 0){
-						script_2_3.listRight.RemoveAt(0);  
+						script_2_3.listRight.Remove(other.gameObject);  
 					}
 					break;
 				case 8:
 					if(script_2_4.listRight.Count > 0){
-						script_2_4.listRight.RemoveAt(0);  
+						script_2_4.listRight.Remove(other.gameObject);  
 					}
 					break;
 				case 9:
 					if(script_3_1.listRight.Count > 0){
-						script_3_1.listRight.RemoveAt(0);  
+						script_3_1.listRight.Remove(other.gameObject);  
 					}
 					break;
 				case 10:
 					if(script_3_2.listRight.Count > 0){
-						script_3_2.listRight.RemoveAt(0);  
+						script_3_2.listRight.Remove(other.gameObject);  
 					}
 					break;
 				case 11:
 					if(script_3_3.listRight.Count > 0){
-						script_3_3.listRight.RemoveAt(0);
+						script_3_3.listRight.Remove(other.gameObject);
 					}
 					break;
 				case 12:
 					if(script_3_4.listRight.Count > 0){
-						script_3_4.listRight.RemoveAt(0);  
+						script_3_4.listRight.Remove(other.gameObject);  
 					}
 					break;
 				case 13:
 					if(script_4_1.listRight.Count > 0){
-						script_4_1.listRight.RemoveAt(0);  
+						script_4_1.listRight.Remove(other.gameObject);  
 					}
 					break;
 				case 14:
 					if(script_4_2.listRight.Count > 0){
-						script_4_2.listRight.RemoveAt(0);  
+						script_4_2.listRight.Remove(other.gameObject);  
 					}
 					break;
 				case 15:
 					if(script_4_3.listRight.Count > 0){
-						script_4_3.listRight.RemoveAt(0);  
+						script_4_3.listRight.Remove(other.gameObject);  
 					}
 					break;
 				case 16:
 					if(script_4_4.listRight.Count > 0){
-						script_4_4.listRight.RemoveAt(0);  
+						script_4_4.listRight.Remove(other.gameObject);  
 					}
 					break;
 				}

@@ -112,6 +112,24 @@ public class EnemyTests
 		Assert.Single(EngineLoop.sceneObjects, o => o.name.StartsWith("item") && o.name.EndsWith("(Clone)"));
 	}
 
+	// Types 1 and 2 hold their run while the clock holds the enemies.
+	[Theory]
+	[InlineData(1)]
+	[InlineData(2)]
+	public void ATankThatComesDuringTheClockDrivesOnceItEnds(int type)
+	{
+		Play.Level(1);
+		Hold();
+		Play.Do("run 1.2");
+		EnemyControl.enemyPause = true;
+		GameObject tank = Put(Enemy(type, 1), gunX, gunY);
+		Play.Do("run 0.3");
+		Assert.Equal(gunY, tank.transform.localPosition.y);
+		EnemyControl.enemyPause = false;
+		Play.Do("run 0.1");
+		Assert.True(tank.transform.localPosition.y < gunY);
+	}
+
 	[Fact]
 	public void AFreeDrivingTankTurnsBackOnATankFiresAndLosesArmourWhenHit()
 	{
@@ -143,6 +161,24 @@ public class EnemyTests
 		life.transform.position = Active("enemyType5Level2").Single().transform.position;
 		Play.Do("run 0.1");
 		Assert.Single(Active("enemyType5Level3"));
+	}
+
+	[Fact]
+	public void ASideSensorKeepsTheBlockerThatStaysWhenOthersLeave()
+	{
+		Play.Level(1);
+		Hold();
+		EnemyControl.enemyPause = true;
+		Play.Do("run 1.2");
+		var tank = Put(Enemy(1, 1), -1.05f, 2.2f).GetComponent<EnemyTankType1Level1Control>();
+		// Facing down, its right sensor looks left on the screen and its left one right; three
+		// tanks on each side, then two of each go.
+		GameObject[] beside = new[] { -1.41f, -0.69f }.SelectMany(x => new[] { 2.1f, 2.2f, 2.3f }.Select(y => Put(Enemy(1, 1), x, y))).ToArray();
+		Play.Do("run 0.1");
+		foreach (GameObject b in beside.Where(b => b.transform.localPosition.y != 2.2f)) b.transform.localPosition = new Vector3(1, -2, 0);
+		Play.Do("run 0.1");
+		Assert.NotEmpty(tank.listRight);
+		Assert.NotEmpty(tank.listLeft);
 	}
 
 	[Fact]

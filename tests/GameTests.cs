@@ -39,9 +39,13 @@ public class GameTests
 	{
 		Field();
 		GameObject prefab = Play.Item("itemStar");
+		EnemyTankControl dropper = Play.Find("enemy").GetComponent<EnemyControl>().enemyType1Level4.GetComponent<EnemyTankControl>();
 		Object.Destroy(Play.Find("enemy"));
 		EnemyTankControl.displayItem = true;
 		GameObject item = (GameObject)Object.Instantiate(prefab);
+		// Drops drawn while it is shown make nothing, so no Build among them turns later drops to Life.
+		for (int i = 0; i < 50; i++) dropper.randomItem(prefab, prefab, prefab, prefab, prefab, prefab, prefab);
+		Assert.False(ConstCommon.eatBuild);
 		Play.Do("run 0.02");
 		Assert.Equal("background", item.transform.parent.name);
 		Vector3 spot = item.transform.localPosition;
@@ -196,6 +200,7 @@ public class GameTests
 	[InlineData("itemClock")]
 	[InlineData("itemBuild")]
 	[InlineData("itemBuild", true)]
+	[InlineData("itemWeapon")]
 	public void AnEnemysPickUpTakesEffect(string item, bool stoneWalls = false)
 	{
 		Field();
@@ -218,6 +223,10 @@ public class GameTests
 			Vector3 tank = Play.Find("tankLevel1").transform.position;
 			Play.Do("press btnUp", "run 0.5", "release btnUp");
 			Assert.Equal(tank, Play.Find("tankLevel1").transform.position);
+			break;
+		case "itemWeapon":
+			// A type 4 tank of level 4 in its place, at the size a tank comes in.
+			Assert.Equal(new Vector3(0.3f, 0.3f, 1), Play.Find("enemyType4Level4").transform.localScale);
 			break;
 		case "itemBuild":
 			Play.Do("run 0.1");

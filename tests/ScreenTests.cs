@@ -143,9 +143,11 @@ public class ScreenTests
 		for (int id = 1; id <= 4; id++)
 			if (lists[id - 1].Count > 0)
 				Assert.Equal(Regex.Replace(lists[id - 1].Count.ToString(), @"^(\d)(\d)$", "$1 $2"), Text("infoLifeEnemy" + id));
-		// Enemies left go down as they come out.
+		// Enemies left go down as they come out, in the row of the tank that comes.
+		int front = EnemyControl.arrayEnemy[0].name[9] - '1', left = lists[front].Count;
 		Play.Do("run 1.5");
 		Assert.Equal(35, lists.Sum(l => l.Count));
+		Assert.Equal(left - 1, lists[front].Count);
 		// The panels sit halfway between the map edge (13) and the screen edge of a 26-unit-high frame.
 		Assert.Equal(-17.333f, Play.Find("infoLevelBg").transform.localPosition.x, 2);
 		Assert.Equal(-17.333f, Play.Find("infoPlayerBg").transform.localPosition.x, 2);
