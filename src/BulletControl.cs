@@ -106,9 +106,9 @@ public class BulletControl : BaseControl {
 	
 	/// <summary>
 	/// Moves the effect 0.15 units back along the flight direction so the splash sits just behind
-	/// the impact point. Example: facing 0° at y = 2.00 puts the effect at y = 1.85. Angle 89 is
-	/// accepted with 90, because a rotation near 90 can truncate to 89. Any other angle keeps the
-	/// last effect position.
+	/// the impact point. Example: facing 0° at y = 2.00 puts the effect at y = 1.85. Angles 89 and
+	/// 269 are accepted with 90 and 270, because a rotation near them can truncate one lower. Any
+	/// other angle keeps the last effect position.
 	/// </summary>
 	public void removeBullet(GameObject bulletGameObject){
 		
@@ -122,7 +122,7 @@ public class BulletControl : BaseControl {
 			pos.y-=0.15f;
 			effect.transform.localPosition = pos;
 		}
-		if ((int)this.transform.localEulerAngles.z == 270) {
+		if ((int)this.transform.localEulerAngles.z == 270 || (int)this.transform.localEulerAngles.z == 269) {
 			Vector3 pos = this.transform.localPosition;
 			pos.x-=0.15f;
 			effect.transform.localPosition = pos;

@@ -21,7 +21,7 @@ public class BulletPlayerControl : BulletControl {
 			sound = Instantiate (sound) as AudioSource;
 			sound.Play ();
 			// The fire sound is a cloned source removed after 0.1 s, matching timePlaySound.
-			Destroy (sound, 0.1f);
+			Destroy (sound.gameObject, 0.1f);
 		}
 	}
 	public void showTextScore(int score){
@@ -66,6 +66,7 @@ public class BulletPlayerControl : BulletControl {
 			if (BtnControl.soundOn) {
 				AudioSource sound = (AudioSource)Instantiate (soundEnemyDie);
 				sound.Play ();
+				Destroy (sound.gameObject, 0.1f);
 			}
 			
 			collisionEnemy = true;

@@ -106,6 +106,10 @@ public class MapControl:MonoBehaviour {
 		gamePause=false;
 		gameOver=false;
 		showGameOver=false;
+		wallStone=false;
+		wallStoneShow=false;
+		wallStone2=false;
+		wallStone2Show=false;
 		transform.localPosition=new Vector3(0.085f,-0.07f,10);
 
 		arrayConstructionWall=new List<Vector3>();

@@ -35,6 +35,9 @@ public class PlayerControl : BaseControl {
 		
 		// Three lives; ViewTank spends one immediately, so two respawns remain.
 		totalTankPlayer =  3;
+		// Score and bullets count from the level's start, across the tanks that replace each other.
+		PlayerTankControl.totalScore = 0;
+		PlayerTankControl.totalBulletPlayerOnMap = 0;
 		arrayTank = new List<GameObject>();
 		arrayTankView = new List<GameObject>();
 		levelTankPlayer = 1;

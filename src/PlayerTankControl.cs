@@ -49,20 +49,19 @@ public class PlayerTankControl : BaseControl
 		controlPosition = new float[]{-2.14f,-1.96f, -1.78f, -1.6f, -1.42f, -1.24f, -1.06f, -0.88f, -0.7f, -0.52f,-0.34f,-0.16f,0.01f, 0.16f, 0.37f,0.54f,0.73f, 0.88f, 1.09f, 1.26f, 1.43f, 1.60f, 1.77f, 1.94f , 2.16f};
 		// Grid rows for snapping y, also ascending.
 		controlPositionY = new float[]{-2.2f, -2.0f, -1.82f, -1.64f, -1.46f, -1.28f, -1.10f, -0.92f, -0.74f,-0.56f,-0.37f,-0.19f, -0.014f, 0.18f, 0.35f, 0.55f,0.72f, 0.89f, 1.10f, 1.27f, 1.46f, 1.64f, 1.82f, 2.01f, 2.19f};
-		totalBulletPlayerOnMap = 0;
 		canMove = true;
 		weapon = GetComponent<WeaponControlPlayer>() as WeaponControlPlayer;	
-		totalScore = 0;	
 		// playerModel must already be set by the subclass, or this throws.
 		playerModel.PlayerProtected = PlayerControl.useProtected;
 		
 		PlayerControl.playerPause = false;
+		// Looked up before the shield, which is also tagged Player, exists.
+		parentPlayer = GameObject.FindGameObjectWithTag("Player");		
 		// show protected tank
 		if(PlayerControl.useProtected)
 		{
 			showProtected();
 		}
-		parentPlayer = GameObject.FindGameObjectWithTag("Player");		
 		speedTank = 0.02f;
 	}
 	//NHẤP NHÁY XE
@@ -235,7 +234,7 @@ public class PlayerTankControl : BaseControl
 		// non-empty.
 		if(System.Math.Round(transform.localPosition.x*100)/100 < 2.14f)
 		{
-			if(System.Math.Round(transform.localPosition.x*100)/100 > -2.14f)
+			if(transform.localPosition.x > -2.14f)
 			{
 				if(BtnControl.directionControl == Vector3.up || BtnControl.directionControl == Vector3.down)
 				{
@@ -299,7 +298,7 @@ public class PlayerTankControl : BaseControl
 		// Same snapping along y when turning left or right, within the inner rows.
 		if(System.Math.Round(transform.localPosition.y*100)/100 > -2.19f)
 		{
-			if(System.Math.Round(transform.localPosition.y*100)/100 < 2.19f)
+			if(transform.localPosition.y < 2.19f)
 			{
 				if(BtnControl.directionControl == Vector3.left || BtnControl.directionControl == Vector3.right)
 				{
@@ -566,7 +565,7 @@ public class PlayerTankControl : BaseControl
 			AudioSource sound = soundEatItem;
 			sound = (AudioSource)Instantiate(sound);
 			sound.Play();
-			Destroy(sound,0.1f);
+			Destroy(sound.gameObject,0.1f);
 		}
 		// VIBRATE
 		if(ConstCommon.vibrate)
@@ -696,7 +695,8 @@ public class PlayerTankControl : BaseControl
 		up = true;
 		// After 20 seconds the wall marker blinks for 10 seconds, 20 half-second steps.
 		yield return new WaitForSeconds(20);
-		const_gach = (GameObject)Instantiate(thanhgach);
+		// Each pickup blinks its own marker.
+		GameObject const_gach = (GameObject)Instantiate(thanhgach);
 		const_gach.transform.parent = parentPlayer.transform;
 		const_gach.transform.localPosition = new Vector3(-0.01f,-2.1f , 0);
 		const_gach.transform.localScale = new Vector2 (0.7f,0.7f);

@@ -934,6 +934,12 @@ public partial class SelectLevelScreenControl : MonoBehaviour {
 				// button only acts when the finger lifts. The flags set on TouchPhase.Began carry
 				// the press over to this later frame. Lifting any finger triggers whatever flag is
 				// pending, even if that finger never touched the button.
+				// A cancelled touch drops a pending tile press, so a later release elsewhere does not
+				// start the level.
+				if(touch.phase == TouchPhase.Canceled)
+				{
+					selectMap = false;
+				}
 				if(touch.phase == TouchPhase.Ended)
 				{
 					// The tile check comes before every paging and home check. If a tile press is

@@ -52,6 +52,8 @@ public class GameTests
 		Assert.True(spot.x >= -1.5f && spot.x <= 2 && spot.y >= -1 && spot.y <= 2 && spot.z == 0, spot.ToString());
 		Play.Do("run 0.75");
 		Assert.False(item.renderer.enabled);
+		// Its sound went after 0.1 s.
+		Assert.Equal("", Play.Do("print sound"));
 		Play.Do("run 0.5");
 		Assert.True(item.renderer.enabled);
 		Play.Do("run 28.25");
@@ -179,10 +181,17 @@ public class GameTests
 			break;
 		case "itemBuild":
 			Assert.Equal(8, Lines("constructionStoneWall("));
+			// The next level starts with its bricks, and its first pick-up builds the stone wall again.
+			Play.Do("load PlayScreen", "run 2.5");
+			Assert.Equal(0, Lines("constructionStoneWall("));
+			PickUp(Play.Item(item), "tankLevel1");
+			Assert.Equal(8, Lines("constructionStoneWall("));
 			break;
 		case "itemStar":
 			Assert.Equal("", Play.Do("print tankLevel1"));
 			Play.Find("tankLevel2");
+			// The new tank keeps the points the pick-up earned.
+			Assert.Equal(100, PlayerTankControl.totalScore);
 			break;
 		case "itemLife":
 			Assert.Equal(Math.Min(lives + 1, 9), PlayerControl.totalTankPlayer);
@@ -249,6 +258,9 @@ public class GameTests
 		Assert.Equal("", Play.Do("print itemBuild"));
 		Assert.Equal(300, PlayerTankControl.totalScore);
 		Assert.Equal(walls, Play.Do("print constructionStoneWall"));
+		// Each pick-up's marker blinks and goes.
+		Play.Do("run 31");
+		Assert.Equal("", Play.Do("print thanhgach"));
 	}
 
 	[Theory]

@@ -182,6 +182,8 @@ public class PlayerTests
 		Assert.False(bullet.activeSelf);
 		Assert.InRange(bullet.transform.localPosition.x, -2.2f, -1.1f);	// stopped there too, not at the border
 		Assert.Equal(0, PlayerTankControl.totalBulletPlayerOnMap);
+		// Each shot's and hit's sound went with it.
+		Assert.Equal("", Play.Do("print sound"));
 	}
 
 	[Fact]
@@ -241,6 +243,14 @@ public class PlayerTests
 		tank.transform.localPosition = new Vector3(-0.85f, -2.15f, 0);
 		Play.Do("tap btnLeft 0");
 		Assert.Equal(-2.20f, tank.transform.localPosition.y);
+
+		// Just outside the outer column or row, a turn leaves the tank where it is.
+		tank.transform.localPosition = new Vector3(-2.144f, -1.9f, 0);
+		Play.Do("tap btnUp 0");
+		Assert.Equal(-2.144f, tank.transform.localPosition.x);
+		tank.transform.localPosition = new Vector3(-0.85f, 2.194f, 0);
+		Play.Do("tap btnRight 0");
+		Assert.Equal(2.194f, tank.transform.localPosition.y);
 	}
 
 	[Fact]
