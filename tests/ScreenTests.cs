@@ -191,6 +191,15 @@ public class ScreenTests
 			Assert.Equal(90, Application.targetFrameRate);
 			Assert.Equal(16.25f, UtilsCommon.getScaleScreen().x, 3);
 			Assert.Equal(36f, UtilsCommon.getSizePerUnit());
+
+			// On the scaled field, a tank lifted to level 4 by the shield item stays where it was.
+			EnemyControl.arrayEnemy[0] = Play.Find("enemy").GetComponent<EnemyControl>().enemyType3Level1;
+			Play.Do("run 1.1");
+			Vector3 was = Play.Find("enemyType3Level1").transform.localPosition;
+			EnemyControl.totalEnemyGoToLevel4 = 1;
+			EnemyControl.allEnemyGoToLevel4 = true;
+			Play.Do("run 0.02");
+			Assert.True(Vector3.Distance(was, Play.Find("enemyType3Level4").transform.localPosition) < 0.05f);
 		}
 		finally
 		{
