@@ -35,7 +35,6 @@ public class PlayerTankControl : BaseControl
 	float[] controlPosition;
 	float[] controlPositionY;
 	public GameObject thanhgach;
-	GameObject const_gach = null;
 	Vector3 saveRotation;
 	public AudioSource soundEatItem;
 	#region FUNCTIONS UNITY

@@ -39,7 +39,7 @@ public class GameTests
 	{
 		Field();
 		GameObject prefab = Play.Item("itemStar");
-		EnemyTankControl dropper = Play.Find("enemy").GetComponent<EnemyControl>().enemyType1Level4.GetComponent<EnemyTankControl>();
+		EnemyTankControl dropper = Play.Dropper();
 		Object.Destroy(Play.Find("enemy"));
 		EnemyTankControl.displayItem = true;
 		GameObject item = (GameObject)Object.Instantiate(prefab);

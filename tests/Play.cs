@@ -49,10 +49,15 @@ public static class Play
 
 	public static GameObject Find(string name) { return Host.Find(name); }
 
+	/// <summary>The level 4 enemy that drops items when hit.</summary>
+	public static EnemyTankType1Level4Control Dropper()
+	{
+		return Find("enemy").GetComponent<EnemyControl>().enemyType1Level4.GetComponent<EnemyTankType1Level4Control>();
+	}
+
 	/// <summary>An item prefab, as a level 4 enemy holds it for its drop.</summary>
 	public static GameObject Item(string name)
 	{
-		EnemyTankType1Level4Control dropper = Find("enemy").GetComponent<EnemyControl>().enemyType1Level4.GetComponent<EnemyTankType1Level4Control>();
-		return (GameObject)typeof(EnemyTankType1Level4Control).GetField(name).GetValue(dropper);
+		return (GameObject)typeof(EnemyTankType1Level4Control).GetField(name).GetValue(Dropper());
 	}
 }
