@@ -5,18 +5,17 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The player's jobs, played on level 1 through the host: lives and respawn (3), driving (4) and
-/// firing (5); then the rules they rest on. Level 1 around the player's start (-0.70, -2.20): bricks
-/// at rows 18-19 right above it (y -1.01 and -1.19, x -0.80 and -0.62), stones at the same rows over
-/// x -1.51 and -1.33, sand below those stones, and only blank tiles and sand between the start and
-/// the left border.
+/// The player's lives and respawn, driving and firing, played on level 1 through the host; then the
+/// rules they rest on. Level 1 around the player's start (-0.70, -2.20): bricks at rows 18-19 right
+/// above it (y -1.01 and -1.19, x -0.80 and -0.62), stones at the same rows over x -1.51 and -1.33,
+/// sand below those stones, and only blank tiles and sand between the start and the left border.
 /// </summary>
 public class PlayerTests
 {
 	// The play screen runs at 90 frames a second (FixFps): this runs one frame.
 	const string OneFrame = "run 0.0111";
 
-	// ---- job 3: lives and respawn ----
+	// ---- lives and respawn ----
 
 	[Fact]
 	public void ThePlayerSpawnsShieldedAndRespawnsWhileLivesRemain()
@@ -77,7 +76,7 @@ public class PlayerTests
 		Assert.Null(PlayerTank());
 	}
 
-	// ---- job 4: driving ----
+	// ---- driving ----
 
 	[Fact]
 	public void TheTankDrivesWhileHeldStopsAtWallsSlowsOnSandAndStaysInTheField()
@@ -126,7 +125,7 @@ public class PlayerTests
 		Assert.Equal(-2.17f, tank.transform.localPosition.x);
 	}
 
-	// ---- job 5: firing ----
+	// ---- firing ----
 
 	[Fact]
 	public void FireBreaksBricksStopsAtTheBorderKillsEnemiesAndCancelsEnemyBullets()

@@ -63,10 +63,10 @@ public class ScreenTests
 			.Where(l => l.Length > 0).Select(l => l.Replace("9", "")).ToArray();
 	}
 
-	// ---- Jobs ----
+	// ---- Screens ----
 
 	[Fact]
-	public void Job1_ChooseALevel()
+	public void TheLevelSelectPagesAndOpensTheChosenLevel()
 	{
 		Play.Start(stage: 3);
 		SelectLevelScreenControl.level = 1;
@@ -105,7 +105,7 @@ public class ScreenTests
 	}
 
 	[Fact]
-	public void Job2_BuildTheLevelMap()
+	public void TheMapPlacesATilePerCodeAndRecordsTheBaseWalls()
 	{
 		Play.Level(1);
 
@@ -129,7 +129,7 @@ public class ScreenTests
 	}
 
 	[Fact]
-	public void Job13_Hud()
+	public void TheHudShowsTheLevelLivesAndEnemiesLeft()
 	{
 		Play.Level(5);
 
@@ -155,7 +155,7 @@ public class ScreenTests
 	}
 
 	[Fact]
-	public void Job15_PromoButton()
+	public void ThePromoButtonCallsTheAndroidActivity()
 	{
 		Play.Start("HomeScreen");
 		Play.Do("down 20 20", "up 20 20");
@@ -165,7 +165,7 @@ public class ScreenTests
 	}
 
 	[Fact]
-	public void Job17_ScreenFitting()
+	public void TheScreensFitA1600x960Display()
 	{
 		string prefs = Path.Combine(Path.GetTempPath(), "tank-test-prefs.txt");
 		File.Delete(prefs);
