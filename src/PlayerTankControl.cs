@@ -95,14 +95,14 @@ public class PlayerTankControl : BaseControl
 		// Pulls the tank back inside the field when it drifts past ±2.46, placing it at ±2.17.
 		if(-2.46f > transform.localPosition.x)
 		{
-			Vector3 cccc_local = transform.localPosition;
-			cccc_local.x = -2.17f;
-			transform.localPosition = cccc_local;
+			Vector3 pos = transform.localPosition;
+			pos.x = -2.17f;
+			transform.localPosition = pos;
 		}else if(2.46f < transform.localPosition.x)
 		{
-			Vector3 cccc_local = transform.localPosition;
-			cccc_local.x = 2.17f;
-			transform.localPosition = cccc_local;
+			Vector3 pos = transform.localPosition;
+			pos.x = 2.17f;
+			transform.localPosition = pos;
 		}
 		
 		// REMOVE TANK BULLET HIT TANK
@@ -229,7 +229,7 @@ public class PlayerTankControl : BaseControl
 	
 	void resetPosition()
 	{
-		// Snapping only applies strictly inside the outer columns, so a1 and a2 are both
+		// Snapping only applies strictly inside the outer columns, so lower and higher are both
 		// non-empty.
 		if(System.Math.Round(transform.localPosition.x*100)/100 < 2.14f)
 		{
@@ -237,52 +237,52 @@ public class PlayerTankControl : BaseControl
 			{
 				if(BtnControl.directionControl == Vector3.up || BtnControl.directionControl == Vector3.down)
 				{
-					float[] a1 = new float[25];
-					int a1_i = 0;
+					float[] lower = new float[25];
+					int totalLower = 0;
 					
-					float[] a2 = new float[25];
-					int a2_i = 0;
+					float[] higher = new float[25];
+					int totalHigher = 0;
 					
-					bool ckA = false;
+					bool onLine = false;
 					
 					for(int j = 0; j < controlPosition.Length; j++)
 					{
 						// Exact float match: a tank already on a grid line is left alone.
 						if(controlPosition[j] == transform.localPosition.x)
 						{
-							ckA = true;
+							onLine = true;
 						}
 					}
 
-					if(!ckA)
+					if(!onLine)
 					{
 						for(int i = 0; i < controlPosition.Length; i++)
 						{
 							if(controlPosition[i] < transform.localPosition.x)
 							{
-								a1[a1_i] = controlPosition[i];
-								a1_i++;
+								lower[totalLower] = controlPosition[i];
+								totalLower++;
 							}
 							if(controlPosition[i] > transform.localPosition.x)
 							{
-								a2[a2_i] = controlPosition[i];
-								a2_i++;
+								higher[totalHigher] = controlPosition[i];
+								totalHigher++;
 							}
 						}
 						// Midpoint of the two neighbouring lines decides the snap, e.g. x = -1.5
 						// between -1.6 and -1.42 gives -1.51, so it snaps to -1.42.
-						float a = (a1[a1_i-1]  + a2[0] )/ 2;
-						if(transform.localPosition.x > a )
+						float middle = (lower[totalLower-1]  + higher[0] )/ 2;
+						if(transform.localPosition.x > middle )
 						{
-							Vector3 cccc_local5 = transform.localPosition;
-							cccc_local5.x = a2[0];
-							transform.localPosition = cccc_local5;
+							Vector3 pos = transform.localPosition;
+							pos.x = higher[0];
+							transform.localPosition = pos;
 						}
 						else
 						{
-							Vector3 cccc_local6 = transform.localPosition;
-							cccc_local6.x = a1[a1_i-1];
-							transform.localPosition = cccc_local6;
+							Vector3 pos = transform.localPosition;
+							pos.x = lower[totalLower-1];
+							transform.localPosition = pos;
 						}
 					}
 				}
@@ -301,49 +301,49 @@ public class PlayerTankControl : BaseControl
 			{
 				if(BtnControl.directionControl == Vector3.left || BtnControl.directionControl == Vector3.right)
 				{
-					float[] a1 = new float[25];
-					int a1_i = 0;
+					float[] lower = new float[25];
+					int totalLower = 0;
 					
-					float[] a2 = new float[25];
-					int a2_i = 0;
+					float[] higher = new float[25];
+					int totalHigher = 0;
 
-					bool ckA = false;
+					bool onLine = false;
 					
 					for(int j = 0; j < controlPositionY.Length; j++)
 					{
 						if(controlPositionY[j] == transform.localPosition.y)
 						{
-							ckA = true;
+							onLine = true;
 						}
 					}
 
-					if(!ckA)
+					if(!onLine)
 					{
 						for(int i = 0; i < controlPositionY.Length; i++)
 						{
 							if(controlPositionY[i] < transform.localPosition.y)
 							{
-								a1[a1_i] = controlPositionY[i];
-								a1_i++;
+								lower[totalLower] = controlPositionY[i];
+								totalLower++;
 							}
 							if(controlPositionY[i] > transform.localPosition.y)
 							{
-								a2[a2_i] = controlPositionY[i];
-								a2_i++;
+								higher[totalHigher] = controlPositionY[i];
+								totalHigher++;
 							}
 						}
-						float a = (a1[a1_i-1]  + a2[0] )/ 2;
-						if(transform.localPosition.y > a )
+						float middle = (lower[totalLower-1]  + higher[0] )/ 2;
+						if(transform.localPosition.y > middle )
 						{
-							Vector3 cccc_local5 = transform.localPosition;
-							cccc_local5.y = a2[0];
-							transform.localPosition = cccc_local5;
+							Vector3 pos = transform.localPosition;
+							pos.y = higher[0];
+							transform.localPosition = pos;
 						}
 						else
 						{
-							Vector3 cccc_local6 = transform.localPosition;
-							cccc_local6.y = a1[a1_i-1];
-							transform.localPosition = cccc_local6;
+							Vector3 pos = transform.localPosition;
+							pos.y = lower[totalLower-1];
+							transform.localPosition = pos;
 						}
 					}
 				}
@@ -432,9 +432,9 @@ public class PlayerTankControl : BaseControl
 		GameObject gameObject = Instantiate(plusScore) as GameObject;
 		gameObject.transform.parent = parentPlayer.transform;
 		gameObject.transform.localScale = new Vector3(0.3f,0.3f,1);
-		Vector3 cccc_local7 = transform.localPosition;
-		cccc_local7.y += 0.25f;
-		gameObject.transform.localPosition = cccc_local7;
+		Vector3 pos = transform.localPosition;
+		pos.y += 0.25f;
+		gameObject.transform.localPosition = pos;
 	}
 	
 	// COLLISION ITEM
@@ -644,12 +644,12 @@ public class PlayerTankControl : BaseControl
 				
 				Destroy(gameObject);
 				PlayerControl.useProtected = false;
-				GameObject gameObject1 = (GameObject)Instantiate(tankLevel3);
-				gameObject1.transform.parent = transform.parent;
+				GameObject newTankLevel3 = (GameObject)Instantiate(tankLevel3);
+				newTankLevel3.transform.parent = transform.parent;
 				// Destroy is deferred, so this transform is still valid when copied to the
 				// replacement.
-				gameObject1.transform.localPosition = transform.localPosition;
-				gameObject1.transform.localScale = transform.localScale;
+				newTankLevel3.transform.localPosition = transform.localPosition;
+				newTankLevel3.transform.localScale = transform.localScale;
 				break;
 				
 			case 2:
@@ -664,10 +664,10 @@ public class PlayerTankControl : BaseControl
 				
 				Destroy(gameObject);
 				PlayerControl.useProtected = false;
-				GameObject gameObject2 = (GameObject)Instantiate(tankLevel2);
-				gameObject2.transform.parent = transform.parent;
-				gameObject2.transform.localPosition = transform.localPosition;
-				gameObject2.transform.localScale = transform.localScale;
+				GameObject newTankLevel2 = (GameObject)Instantiate(tankLevel2);
+				newTankLevel2.transform.parent = transform.parent;
+				newTankLevel2.transform.localPosition = transform.localPosition;
+				newTankLevel2.transform.localScale = transform.localScale;
 				break;
 			case 1: 
 				if(playerModel.PlayerProtected)
@@ -681,10 +681,10 @@ public class PlayerTankControl : BaseControl
 				
 				Destroy(gameObject);
 				PlayerControl.useProtected = false;
-				GameObject gameObject3 = (GameObject)Instantiate(tankLevel1);
-				gameObject3.transform.parent = transform.parent;
-				gameObject3.transform.localPosition = transform.localPosition;
-				gameObject3.transform.localScale = transform.localScale;
+				GameObject newTankLevel1 = (GameObject)Instantiate(tankLevel1);
+				newTankLevel1.transform.parent = transform.parent;
+				newTankLevel1.transform.localPosition = transform.localPosition;
+				newTankLevel1.transform.localScale = transform.localScale;
 				break;
 		}
 	}
