@@ -112,22 +112,22 @@ public class BulletControl : BaseControl {
 	/// </summary>
 	public void removeBullet(GameObject bulletGameObject){
 		
-		if ((int)this.transform.localEulerAngles.z == 180) {
+		if ((int)this.transform.localEulerAngles.z == (int)ConstCommon.angleDown) {
 			Vector3 pos = this.transform.localPosition;
 			pos.y+=0.15f;
 			effect.transform.localPosition = pos;
 		}
-		if ((int)this.transform.localEulerAngles.z == 0) {
+		if ((int)this.transform.localEulerAngles.z == (int)ConstCommon.angleUp) {
 			Vector3 pos = this.transform.localPosition;
 			pos.y-=0.15f;
 			effect.transform.localPosition = pos;
 		}
-		if ((int)this.transform.localEulerAngles.z == 270 || (int)this.transform.localEulerAngles.z == 269) {
+		if ((int)this.transform.localEulerAngles.z == (int)ConstCommon.angleRight || (int)this.transform.localEulerAngles.z == 269) {
 			Vector3 pos = this.transform.localPosition;
 			pos.x-=0.15f;
 			effect.transform.localPosition = pos;
 		}
-		if ((int)this.transform.localEulerAngles.z == 90 || (int)this.transform.localEulerAngles.z == 89) {
+		if ((int)this.transform.localEulerAngles.z == (int)ConstCommon.angleLeft || (int)this.transform.localEulerAngles.z == 89) {
 			Vector3 pos = this.transform.localPosition;
 			pos.x+=0.15f;
 			effect.transform.localPosition = pos;

@@ -20,8 +20,8 @@ public class BulletPlayerControl : BulletControl {
 			AudioSource sound = soundFire;
 			sound = Instantiate (sound) as AudioSource;
 			sound.Play ();
-			// The fire sound is a cloned source removed after 0.1 s, matching timePlaySound.
-			Destroy (sound.gameObject, 0.1f);
+			// The fire sound is a cloned source removed after timePlaySound.
+			Destroy (sound.gameObject, ConstCommon.timePlaySound);
 		}
 	}
 	public void showTextScore(int score){
@@ -66,7 +66,7 @@ public class BulletPlayerControl : BulletControl {
 			if (BtnControl.soundOn) {
 				AudioSource sound = (AudioSource)Instantiate (soundEnemyDie);
 				sound.Play ();
-				Destroy (sound.gameObject, 0.1f);
+				Destroy (sound.gameObject, ConstCommon.timePlaySound);
 			}
 			
 			collisionEnemy = true;

@@ -16,7 +16,7 @@ public class ItemControl : BaseControl {
 			AudioSource temp=soundItemShow;
 			temp = (AudioSource)Instantiate(temp);
 			temp.Play();
-			Destroy(temp.gameObject,0.1f);
+			Destroy(temp.gameObject,ConstCommon.timePlaySound);
 		}
 		float tempX=Random.Range(-1.5f,2f);
 		float tempY=Random.Range(-1f,2f);
@@ -63,7 +63,7 @@ public class ItemControl : BaseControl {
 				AudioSource temp=soundEatItem;
 				temp = (AudioSource)Instantiate(temp);
 				temp.Play();
-				Destroy(temp.gameObject,0.1f);
+				Destroy(temp.gameObject,ConstCommon.timePlaySound);
 			}
 		}
 	}

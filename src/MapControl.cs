@@ -272,7 +272,7 @@ public class MapControl:MonoBehaviour {
 				timeShowWallLevel1+=Time.deltaTime;
 				// After 30 seconds new brick walls are placed at the same positions and the flags
 				// go back to brick.
-				if(timeShowWallLevel1>=30f){
+				if(timeShowWallLevel1>=ConstCommon.timeShowWall){
 					wallStone=false;
 					wallStoneShow=false;
 					wallBrickShow=true;
@@ -306,7 +306,7 @@ public class MapControl:MonoBehaviour {
 			// stay.
 			if(wallStone2Show){
 				timeShowWallLevel2+=Time.deltaTime;
-				if(timeShowWallLevel2>=30f){
+				if(timeShowWallLevel2>=ConstCommon.timeShowWall){
 					timeShowWallLevel2=0;
 					wallStone2Show=false;
 					wallStone2=false;
@@ -317,7 +317,7 @@ public class MapControl:MonoBehaviour {
 	IEnumerator startGameOverScreen(){
 		// The game-over text shows for 3 seconds before the game-over scene loads with nextLevel
 		// set to false.
-		yield return new WaitForSeconds(3f);
+		yield return new WaitForSeconds(ConstCommon.timeWaitToStartScreenGameOver);
 		GameOverScreenControl.nextLevel=false;
 		Application.LoadLevel("GameOverScreen");
 	}

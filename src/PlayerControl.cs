@@ -29,7 +29,7 @@ public class PlayerControl : BaseControl {
 	void Start()
 	{
 		// Same 800-wide reference as the pause overlay but 480 high.
-		scale2 = new Vector2(Screen.width/800f,Screen.height/480f);	
+		scale2 = new Vector2(Screen.width/ConstCommon.tagetScreenWidth,Screen.height/ConstCommon.tagetScreenHeight);	
 		transform.localPosition = Vector3.zero;
 		transform.localScale = scale2;
 		
@@ -63,7 +63,7 @@ public class PlayerControl : BaseControl {
 				// toward the 10 seconds.
 				timeCheckResumePlayerPause += Time.deltaTime;
 			}
-			if(timeCheckResumePlayerPause >= 10)
+			if(timeCheckResumePlayerPause >= ConstCommon.timeGameObjectPause)
 			{
 				timeCheckResumePlayerPause = 0;
 				playerPause = false;		
@@ -115,7 +115,7 @@ public class PlayerControl : BaseControl {
 	IEnumerator showTankPlayer()
 	{
 		// The spawn marker stays one second before the tank replaces it.
-		yield return new WaitForSeconds(1f);
+		yield return new WaitForSeconds(ConstCommon.timeTankStart);
 	
 		//HIDE TANK START
 		Destroy(_tankStart);

@@ -381,7 +381,7 @@ public class PlayerTankControl : BaseControl
 	/// </summary>
 	private IEnumerator removeTankProtection()
 	{
-		yield return new WaitForSeconds(10f);
+		yield return new WaitForSeconds(ConstCommon.timeTankProtection);
 
 		while (MapControl.gamePause)
 		{		
@@ -428,7 +428,7 @@ public class PlayerTankControl : BaseControl
 	// add to score if take point 
 	void addScore()
 	{
-		totalScore += 100;
+		totalScore += ConstCommon.scoreAddition;
 		GameObject gameObject = Instantiate(plusScore) as GameObject;
 		gameObject.transform.parent = parentPlayer.transform;
 		gameObject.transform.localScale = new Vector3(0.3f,0.3f,1);
@@ -528,7 +528,7 @@ public class PlayerTankControl : BaseControl
 		{
 			addScore();
 			// Lives are capped at 9.
-			if(PlayerControl.totalTankPlayer < 9)
+			if(PlayerControl.totalTankPlayer < ConstCommon.totalLifeTankPlayerMax)
 			{
 				PlayerControl.totalTankPlayer ++;
 			}
@@ -564,7 +564,7 @@ public class PlayerTankControl : BaseControl
 			AudioSource sound = soundEatItem;
 			sound = (AudioSource)Instantiate(sound);
 			sound.Play();
-			Destroy(sound.gameObject,0.1f);
+			Destroy(sound.gameObject,ConstCommon.timePlaySound);
 		}
 		// VIBRATE
 		if(ConstCommon.vibrate)

@@ -12,11 +12,11 @@ public class PlayerTankLevel1Control : PlayerTankControl
 		PlayerTankControl.playerModel = new PlayerModel();
 		PlayerTankControl.playerModel.DirectionMove = Vector3.up;
 		PlayerTankControl.playerModel.Position = transform.position;
-		PlayerTankControl.playerModel.TotalBullet = 1;
-		PlayerTankControl.playerModel.SpeedMove = 0.35f;
-		PlayerTankControl.playerModel.SpeedBullet = 0.35f;
-		PlayerTankControl.playerModel.VerifiDestroyStone = false;
-		PlayerTankControl.playerModel.FrequencyBullet = 0.05f;
+		PlayerTankControl.playerModel.TotalBullet = ConstCommon.totalBulletPerFireOfTankLevel1;
+		PlayerTankControl.playerModel.SpeedMove = ConstCommon.speedTankLevel1;
+		PlayerTankControl.playerModel.SpeedBullet = ConstCommon.speedBulletOfTank;
+		PlayerTankControl.playerModel.VerifiDestroyStone = ConstCommon.tankLevel1DeystroyStone;
+		PlayerTankControl.playerModel.FrequencyBullet = ConstCommon.frequencyFireOfTank;
 		// Starts shielded; PlayerTankControl.Start overrides this with PlayerControl.useProtected.
 		PlayerTankControl.playerModel.PlayerProtected = true;
 		PlayerTankControl.playerModel.LevelTank = 1;	

@@ -10,11 +10,11 @@ public class PlayerTankLevel2Control : PlayerTankControl
 
         PlayerTankControl.playerModel.DirectionMove = Vector3.up;
         PlayerTankControl.playerModel.Position = this.transform.position;
-        PlayerTankControl.playerModel.TotalBullet = 2;
-        PlayerTankControl.playerModel.SpeedMove = 0.35F;
-        PlayerTankControl.playerModel.SpeedBullet = 0.85F;
-        PlayerTankControl.playerModel.VerifiDestroyStone = false;
-        PlayerTankControl.playerModel.FrequencyBullet = 0.05F;
+        PlayerTankControl.playerModel.TotalBullet = ConstCommon.totalBulletPerFireOfTankLevel2;
+        PlayerTankControl.playerModel.SpeedMove = ConstCommon.speedTankLevel2;
+        PlayerTankControl.playerModel.SpeedBullet = ConstCommon.speedBulletOfTank2;
+        PlayerTankControl.playerModel.VerifiDestroyStone = ConstCommon.tankLevel2DeystroyStone;
+        PlayerTankControl.playerModel.FrequencyBullet = ConstCommon.frequencyFireOfTank;
         PlayerTankControl.playerModel.LevelTank = 2;
     }
 

@@ -9,11 +9,11 @@ public class PlayerTankLevel3Control : PlayerTankControl
 
         PlayerTankControl.playerModel.DirectionMove = Vector3.up;
         PlayerTankControl.playerModel.Position = this.transform.position;
-        PlayerTankControl.playerModel.TotalBullet = 2;
-        PlayerTankControl.playerModel.SpeedMove = 0.3f;
-        PlayerTankControl.playerModel.SpeedBullet = 0.8f;
-        PlayerTankControl.playerModel.VerifiDestroyStone = true;
-        PlayerTankControl.playerModel.FrequencyBullet = 0.05F;
+        PlayerTankControl.playerModel.TotalBullet = ConstCommon.totalBulletPerFireOfTankLevel3;
+        PlayerTankControl.playerModel.SpeedMove = ConstCommon.speedTankLevel3;
+        PlayerTankControl.playerModel.SpeedBullet = ConstCommon.speedBulletOfTank3;
+        PlayerTankControl.playerModel.VerifiDestroyStone = ConstCommon.tankLevel3DeystroyStone;
+        PlayerTankControl.playerModel.FrequencyBullet = ConstCommon.frequencyFireOfTank;
         PlayerTankControl.playerModel.LevelTank = 3;
     }
 

@@ -18,7 +18,7 @@ public class UtilsCommon {
 	{
 		// Integer division: the result is a whole number of pixels per unit, so 500 px high gives
 		// 19, not 19.23.
-		return (Screen.height / MOTH_NAM);
+		return (Screen.height / ConstCommon.totalRowOfScreen);
 	}
 	public static Vector3 getScaleGameObject (GameObject objectCheck, float scaleDefault)
 	{
@@ -30,17 +30,16 @@ public class UtilsCommon {
 		return scaleNeed;
 	}
 	
-	private const int MOTH_NAM = 26;
 	public static Vector3 getScale ()
 	{
-		return new Vector3(5.4166665f, 5.4166665f, 1) {z = 1};
+		return new Vector3(5.4166665f, 5.4166665f, 1);
 	}
 	
 	public static Vector3 getScaleScreen ()
 	{
 		Vector3 v3 = getScale();
 		//scale with width
-		v3.x = v3.x * 1.5f * ((float)Screen.width / 800);
+		v3.x = v3.x * 1.5f * (Screen.width / ConstCommon.tagetScreenWidth);
 		// Stretches x by screen width against an 800 px reference, e.g. 1600 px wide gives
 		// 5.4166665 * 1.5 * 2 = 16.25.
 		return v3;
@@ -48,10 +47,10 @@ public class UtilsCommon {
 	
 	public static Vector3 getAxis ()
 	{
-		Vector3 v3 = new Vector3 (0, MOTH_NAM, 0);
-		float sizePerUnit = (float)Screen.height / MOTH_NAM;
-		// Visible width in units when the screen height spans MOTH_NAM units, e.g. 1040x520 gives
-		// 20 px per unit and x = 52.
+		Vector3 v3 = new Vector3 (0, ConstCommon.totalRowOfScreen, 0);
+		float sizePerUnit = (float)Screen.height / ConstCommon.totalRowOfScreen;
+		// Visible width in units when the screen height spans totalRowOfScreen units, e.g. 1040x520
+		// gives 20 px per unit and x = 52.
 		v3.x = Screen.width / sizePerUnit;
 		return v3;
 	}
