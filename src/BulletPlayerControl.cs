@@ -17,8 +17,7 @@ public class BulletPlayerControl : BulletControl {
 	void Start () {
 		base.Start();
 		if (BtnControl.soundOn) {
-			AudioSource sound = soundFire;
-			sound = Instantiate (sound) as AudioSource;
+			AudioSource sound = Instantiate (soundFire) as AudioSource;
 			sound.Play ();
 			// The fire sound is a cloned source removed after timePlaySound.
 			Destroy (sound.gameObject, ConstCommon.timePlaySound);

@@ -84,7 +84,7 @@ public class EnemyControl : BaseControl
 
 		// Scales this container relative to an 800 by 480 layout, so grid coordinates stay
 		// proportional to the screen.
-		scale2 = new Vector2( (float)(Screen.width) / 800, (float)(Screen.height) / 480);
+		scale2 = new Vector2( Screen.width / ConstCommon.tagetScreenWidth, Screen.height / ConstCommon.tagetScreenHeight);
 		this.transform.localPosition = Vector3.zero;
 		this.transform.localScale = scale2;
 		totalEnemyType1Die = 0;
@@ -111,7 +111,7 @@ public class EnemyControl : BaseControl
 			if(!MapControl.gamePause){
 				timeCheckResumeEnemyPause += Time.deltaTime;
 			}
-			if(timeCheckResumeEnemyPause >= 10f){
+			if(timeCheckResumeEnemyPause >= ConstCommon.timeGameObjectPause){
 				timeCheckResumeEnemyPause = 0;
 				enemyPause = false;
 			}
@@ -137,9 +137,7 @@ public class EnemyControl : BaseControl
 				allEnemyGoToLevel4 = false;
 			}
 		}
-		else if(arrayEnemyView != null && arrayEnemyView.Count < 4 && !verifiLoadingEnemyStart && !MapControl.gamePause){
-			bool flagCheckEnemyTransparen = true;
-
+		else if(arrayEnemyView != null && arrayEnemyView.Count < ConstCommon.maxEnemyView && !verifiLoadingEnemyStart && !MapControl.gamePause){
 			// The first three tanks on the field take the left, middle and right spawn points in
 			// turn; the fourth takes a random one of them.
 			switch(arrayEnemyView.Count){

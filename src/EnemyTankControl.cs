@@ -17,8 +17,7 @@ public class EnemyTankControl : BaseControl
 	}
 
 	public void showTextScore(int score){
-		GameObject obj = textScore;
-		obj = (GameObject) Instantiate (obj);
+		GameObject obj = (GameObject) Instantiate (textScore);
 		Vector3 positionTankEnemyDie = transform.localPosition;
 		positionTankEnemyDie.z = 0;
 		obj.transform.localPosition = positionTankEnemyDie;
@@ -36,8 +35,7 @@ public class EnemyTankControl : BaseControl
 		if (EnemyControl.arrayEnemyView.Count > 0) {
 			EnemyControl.arrayEnemyView.RemoveAt(0);
 		}
-		GameObject obj = effectEnemyDie;
-		obj = (GameObject)Instantiate (obj);
+		GameObject obj = (GameObject)Instantiate (effectEnemyDie);
 		obj.transform.parent = parent.transform;
 		obj.transform.localPosition = this.transform.localPosition;
 		obj.transform.localScale = new Vector3 (1, 1, 1);

@@ -1,8 +1,5 @@
 using UnityEngine;
-using System;
 using System.Collections.Generic;
-using UnityEngine.UI;
-using Object = System.Object;
 using DG.Tweening;
 using System.Collections;
 
@@ -72,11 +69,11 @@ public class EnemyTankType1Level1Control : EnemyTankControl
   {
     enemyModel = new EnemyModel();
     enemyModel.Position = this.transform.position;
-    enemyModel.ScoreEnemy = 100;
-    enemyModel.TotalBullet = 1;
-    enemyModel.SpeedBullet = 0.35f;
+    enemyModel.ScoreEnemy = ConstCommon.scorePerEnemy;
+    enemyModel.TotalBullet = ConstCommon.totalBulletPerFireOfEnemy;
+    enemyModel.SpeedBullet = ConstCommon.speedBulletOfEnemy;
     enemyModel.VerifiDestroyStone = false;
-    enemyModel.FrequencyBullet = 4;
+    enemyModel.FrequencyBullet = ConstCommon.frequencyFireOfEnemy;
   }
 
 	public void Awake()
@@ -141,7 +138,7 @@ public class EnemyTankType1Level1Control : EnemyTankControl
     {
       // Random.Range with int arguments excludes the upper bound. Downward runs are therefore 6 to
       // 11 cells, while the other directions use 1 to 11.
-      int numberRandom = UnityEngine.Random.Range(6, 12);
+      int numberRandom = Random.Range(6, 12);
       sttX = sttX + numberRandom;
       // Row 12 is the last valid index. Any overshoot stops at the bottom edge.
       if (sttX < 13)
@@ -160,7 +157,7 @@ public class EnemyTankType1Level1Control : EnemyTankControl
     }
     if (directionMove == Vector3.right)
     {
-      int numberRandom = UnityEngine.Random.Range(1, 12);
+      int numberRandom = Random.Range(1, 12);
       sttY = sttY + numberRandom;
 			if (sttY < 13)
 			{
@@ -178,7 +175,7 @@ public class EnemyTankType1Level1Control : EnemyTankControl
     }
     if (directionMove == Vector3.up)
     {
-      int numberRandom = UnityEngine.Random.Range(1, 12);
+      int numberRandom = Random.Range(1, 12);
       sttX = sttX - numberRandom;
       // This is a strict >, but a result of exactly 0 still reaches row 0 through the else branch.
       if (sttX > 0)
@@ -197,7 +194,7 @@ public class EnemyTankType1Level1Control : EnemyTankControl
     }
     if (directionMove == Vector3.left)
     {
-      int numberRandom = UnityEngine.Random.Range(1, 12);
+      int numberRandom = Random.Range(1, 12);
       sttY = sttY - numberRandom;
       if(sttY > 0)
       {
@@ -230,7 +227,7 @@ public class EnemyTankType1Level1Control : EnemyTankControl
   /// </summary>
   private void ChoiceDirection()
   {
-    if (transform.localEulerAngles.z == 0 && sttX > 0)
+    if (transform.localEulerAngles.z == ConstCommon.angleUp && sttX > 0)
     {
       if (listRight.Count == 0)
       {
@@ -249,7 +246,7 @@ public class EnemyTankType1Level1Control : EnemyTankControl
         directionMove = Vector3.down;
       }
     }
-    else if (transform.localEulerAngles.z == 180 && sttX < 13)
+    else if (transform.localEulerAngles.z == ConstCommon.angleDown && sttX < 13)
     {
       if (listRight.Count == 0)
       {
@@ -268,7 +265,7 @@ public class EnemyTankType1Level1Control : EnemyTankControl
         directionMove = Vector3.up;
       }
     }
-    else if (transform.localEulerAngles.z == 90 && sttY > 0)
+    else if (transform.localEulerAngles.z == ConstCommon.angleLeft && sttY > 0)
     {
       if (listRight.Count == 0)
       {
@@ -287,7 +284,7 @@ public class EnemyTankType1Level1Control : EnemyTankControl
         directionMove = Vector3.right;
       }
     }
-    else if (transform.localEulerAngles.z == 270 && sttY < 13)
+    else if (transform.localEulerAngles.z == ConstCommon.angleRight && sttY < 13)
     {
       if (listRight.Count == 0)
       {
@@ -370,7 +367,7 @@ public class EnemyTankType1Level1Control : EnemyTankControl
       }
       else
       {
-        int tempNumberRandom = UnityEngine.Random.Range(0, 4);
+        int tempNumberRandom = Random.Range(0, 4);
         // A draw equal to the current heading is rejected, so every accepted move is a turn.
         if (tempNumberRandom != sttDire)
         {
@@ -524,8 +521,7 @@ public class EnemyTankType1Level1Control : EnemyTankControl
       EnemyControl.totalEnemyGoToLevel4--;
       if (enemyType1Level4 != null)
       {
-        var gameObject = enemyType1Level4;
-        gameObject = (GameObject)Instantiate(gameObject);
+        var gameObject = (GameObject)Instantiate(enemyType1Level4);
 				gameObject.transform.parent = parentEnemy.transform;
 				gameObject.transform.localPosition = thisTransfrom.localPosition;
 				gameObject.transform.localScale = thisTransfrom.localScale;
@@ -629,15 +625,15 @@ public class EnemyTankType1Level1Control : EnemyTankControl
   /// </summary>
   public void OnDestroy()
   {
-    if(EnemyControl.listPositionCanShow_1.Count > 0 && EnemyControl.listPositionCanShow_1.Count > 0)
+    if(EnemyControl.listPositionCanShow_1.Count > 0)
     {
       EnemyControl.listPositionCanShow_1.RemoveAt(0);
     }
-    if (EnemyControl.listPositionCanShow_2.Count > 0 && EnemyControl.listPositionCanShow_2.Count > 0)
+    if (EnemyControl.listPositionCanShow_2.Count > 0)
     {
       EnemyControl.listPositionCanShow_2.RemoveAt(0);
     }
-    if (EnemyControl.listPositionCanShow_3.Count > 0 && EnemyControl.listPositionCanShow_3.Count > 0)
+    if (EnemyControl.listPositionCanShow_3.Count > 0)
     {
       EnemyControl.listPositionCanShow_3.RemoveAt(0);
     }

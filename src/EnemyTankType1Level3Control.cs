@@ -1,8 +1,5 @@
 using UnityEngine;
-using System;
 using System.Collections.Generic;
-using UnityEngine.UI;
-using Object = System.Object;
 using DG.Tweening;
 using System.Collections;
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using DG.Tweening;
-using System;
 
 /// <summary>
 /// Base controller for type-2 enemy tanks; the level 2, 3 and 4 classes reuse its movement, firing
@@ -39,10 +38,10 @@ public class EnemyTankType2Level1Control : EnemyTankControl {
 	private void createEnemyObject(){
 		enemyModel = new EnemyModel();
 		enemyModel.Position = transform.position;
-		enemyModel.TotalBullet = 1;
-		enemyModel.SpeedBullet = 0.35f;
+		enemyModel.TotalBullet = ConstCommon.totalBulletPerFireOfEnemy;
+		enemyModel.SpeedBullet = ConstCommon.speedBulletOfEnemy;
 		enemyModel.VerifiDestroyStone = false;
-		enemyModel.FrequencyBullet = 4;
+		enemyModel.FrequencyBullet = ConstCommon.frequencyFireOfEnemy;
 		enemyModel.ScoreEnemy = 200;
 	}
 
@@ -103,7 +102,7 @@ public class EnemyTankType2Level1Control : EnemyTankControl {
 		if (directionMove == Vector3.down) {
 			// Downward runs are at least 6 cells; from row 3 the target is row 9..14, clamped to
 			// 12.
-			int tempValue = UnityEngine.Random.Range (6, 12);
+			int tempValue = Random.Range (6, 12);
 			sttX = sttX + tempValue;
 			if (sttX < 13) {
 				Vector3 newPosition = ConstCommon.listVectorEnemy [sttX, sttY];
@@ -115,7 +114,7 @@ public class EnemyTankType2Level1Control : EnemyTankControl {
 			}
 		}
 		if (directionMove == Vector3.right) {
-			int tempValue = UnityEngine.Random.Range (1, 12);
+			int tempValue = Random.Range (1, 12);
 			sttY = sttY + tempValue;
 			if (sttY < 13) {
 				Vector3 newPosition = ConstCommon.listVectorEnemy [sttX, sttY];
@@ -127,7 +126,7 @@ public class EnemyTankType2Level1Control : EnemyTankControl {
 			}
 		}
 		if (directionMove == Vector3.up) {
-			int tempValue = UnityEngine.Random.Range (1, 12);
+			int tempValue = Random.Range (1, 12);
 			sttX = sttX - tempValue;
 			// A computed row of exactly 0 takes the else branch, which gives the same target, so
 			// the result is unchanged.
@@ -141,7 +140,7 @@ public class EnemyTankType2Level1Control : EnemyTankControl {
 			}
 		}
 		if (directionMove == Vector3.left) {
-			int tempValue = UnityEngine.Random.Range (1, 12);
+			int tempValue = Random.Range (1, 12);
 			sttY = sttY - tempValue;
 			if (sttY > 0) {
 				Vector3 newPosition = ConstCommon.listVectorEnemy [sttX, sttY];
@@ -165,7 +164,7 @@ public class EnemyTankType2Level1Control : EnemyTankControl {
 		Debug.Log (listDown.Count + "--" + listRight.Count + "--" + listLeft.Count + "--" + listUp.Count+"--"+consBot+consLeft+consRight+"--"+thisTransfrom.localEulerAngles.z);
 			// Exact float compares on Euler angles only match if rotations are set to whole right
 			// angles.
-			if (thisTransfrom.localEulerAngles.z == 0 && sttX > 0) {
+			if (thisTransfrom.localEulerAngles.z == ConstCommon.angleUp && sttX > 0) {
 				if (listRight.Count == 0) {
 					directionMove = Vector3.right;
 				} else if (listLeft.Count == 0) {
@@ -175,7 +174,7 @@ public class EnemyTankType2Level1Control : EnemyTankControl {
 				} else if (listDown.Count == 0) {
 					directionMove = Vector3.down;
 				}
-			} else if (thisTransfrom.localEulerAngles.z == 180 && sttX < 13) {
+			} else if (thisTransfrom.localEulerAngles.z == ConstCommon.angleDown && sttX < 13) {
 				if (listRight.Count == 0) {
 					directionMove = Vector3.left;
 				} else if (listLeft.Count == 0) {
@@ -185,7 +184,7 @@ public class EnemyTankType2Level1Control : EnemyTankControl {
 				} else if (listDown.Count == 0) {
 					directionMove = Vector3.up;
 				}
-			} else if (thisTransfrom.localEulerAngles.z == 90 && sttY > 0) {
+			} else if (thisTransfrom.localEulerAngles.z == ConstCommon.angleLeft && sttY > 0) {
 				if (listRight.Count == 0) {
 					directionMove = Vector3.up;
 				} else if (listLeft.Count == 0) {
@@ -195,7 +194,7 @@ public class EnemyTankType2Level1Control : EnemyTankControl {
 				} else if (listDown.Count == 0) {
 					directionMove = Vector3.right;
 				}
-			} else if (thisTransfrom.localEulerAngles.z == 270 && sttY < 13) {
+			} else if (thisTransfrom.localEulerAngles.z == ConstCommon.angleRight && sttY < 13) {
 				if (listRight.Count == 0) {
 					directionMove = Vector3.down;
 				} else if (listLeft.Count == 0) {
@@ -257,7 +256,7 @@ public class EnemyTankType2Level1Control : EnemyTankControl {
 				StopCoroutine ("ContinueMove");
 				StartCoroutine ("ContinueMove");
 			} else {
-				int tempNum = UnityEngine.Random.Range (0, 4);
+				int tempNum = Random.Range (0, 4);
 				// A pick equal to the current direction is never taken, so the tank always changes
 				// heading.
 				if (tempNum != oldDirection) {
@@ -444,14 +443,14 @@ public class EnemyTankType2Level1Control : EnemyTankControl {
 	/// replaced by another level.
 	/// </summary>
 	public void OnDestroy(){
-		if (EnemyControl.listPositionCanShow_1.Count > 0 && EnemyControl.listPositionCanShow_1.Count > 0) {
+		if (EnemyControl.listPositionCanShow_1.Count > 0) {
 			EnemyControl.listPositionCanShow_1.RemoveAt (0);
 		}
 
-		if (EnemyControl.listPositionCanShow_2.Count > 0 && EnemyControl.listPositionCanShow_2.Count > 0) {
+		if (EnemyControl.listPositionCanShow_2.Count > 0) {
 			EnemyControl.listPositionCanShow_2.RemoveAt (0);
 		}
-		if (EnemyControl.listPositionCanShow_3.Count > 0 && EnemyControl.listPositionCanShow_3.Count > 0) {
+		if (EnemyControl.listPositionCanShow_3.Count > 0) {
 			EnemyControl.listPositionCanShow_3.RemoveAt (0);
 		}
 	}

@@ -38,10 +38,10 @@ public class EnemyTankType3Level1Control : EnemyTankControl {
 	private void createEnemyObject(){
 		enemyModel = new EnemyModel ();
 		enemyModel.Position = this.transform.position;
-		enemyModel.TotalBullet = 1;
-		enemyModel.SpeedBullet = 0.35f;
+		enemyModel.TotalBullet = ConstCommon.totalBulletPerFireOfEnemy;
+		enemyModel.SpeedBullet = ConstCommon.speedBulletOfEnemy;
 		enemyModel.VerifiDestroyStone = false;
-		enemyModel.FrequencyBullet = 4;
+		enemyModel.FrequencyBullet = ConstCommon.frequencyFireOfEnemy;
 		enemyModel.ScoreEnemy = 300;
 	}
 
@@ -159,25 +159,25 @@ public class EnemyTankType3Level1Control : EnemyTankControl {
 		Debug.Log(listDown.Count + "--" + listRight.Count + "--" + listLeft.Count + "--" + listUp.Count + "--" + consBot + consLeft + consRight + "--" + thisTransfrom.localEulerAngles.z);
 		// The rotation angles are compared exactly, so only rotations of exactly 0, 90, 180 or 270
 		// degrees pick a new direction; otherwise the previous direction is kept.
-		if(thisTransfrom.localEulerAngles.z == 0 && sttX > 0){
+		if(thisTransfrom.localEulerAngles.z == ConstCommon.angleUp && sttX > 0){
 			if(listRight.Count == 0) directionMove = Vector3.right;
 			else if(listLeft.Count == 0) directionMove = Vector3.left;
 			else if(listUp.Count == 0) directionMove = Vector3.up;
 			else if(listDown.Count == 0) directionMove = Vector3.down;
 		}
-		else if(thisTransfrom.localEulerAngles.z == 180 && sttX < 13){
+		else if(thisTransfrom.localEulerAngles.z == ConstCommon.angleDown && sttX < 13){
 			if(listRight.Count == 0) directionMove = Vector3.left;
 			else if(listLeft.Count == 0) directionMove = Vector3.right;
 			else if(listUp.Count == 0) directionMove = Vector3.down;
 			else if(listDown.Count == 0) directionMove = Vector3.up;
 		}
-		else if(thisTransfrom.localEulerAngles.z == 90 && sttY > 0){
+		else if(thisTransfrom.localEulerAngles.z == ConstCommon.angleLeft && sttY > 0){
 			if(listRight.Count == 0) directionMove = Vector3.up;
 			else if(listLeft.Count == 0) directionMove = Vector3.down;
 			else if(listUp.Count == 0) directionMove = Vector3.left;
 			else if(listDown.Count == 0) directionMove = Vector3.right;
 		}
-		else if(thisTransfrom.localEulerAngles.z == 270 && sttY < 13){
+		else if(thisTransfrom.localEulerAngles.z == ConstCommon.angleRight && sttY < 13){
 			if(listRight.Count == 0) directionMove = Vector3.down;
 			else if(listLeft.Count == 0) directionMove = Vector3.up;
 			else if(listUp.Count == 0) directionMove = Vector3.right;
@@ -321,13 +321,13 @@ public class EnemyTankType3Level1Control : EnemyTankControl {
 	/// </summary>
 	public void OnDestroy() {
 		
-		if (EnemyControl.listPositionCanShow_1.Count > 0 && EnemyControl.listPositionCanShow_1.Count > 0) {
+		if (EnemyControl.listPositionCanShow_1.Count > 0) {
 			EnemyControl.listPositionCanShow_1.RemoveAt (0);
 		}
-		if (EnemyControl.listPositionCanShow_2.Count > 0 && EnemyControl.listPositionCanShow_2.Count > 0) {
+		if (EnemyControl.listPositionCanShow_2.Count > 0) {
 			EnemyControl.listPositionCanShow_2.RemoveAt (0);
 		}
-		if (EnemyControl.listPositionCanShow_3.Count > 0 && EnemyControl.listPositionCanShow_3.Count > 0) {
+		if (EnemyControl.listPositionCanShow_3.Count > 0) {
 			EnemyControl.listPositionCanShow_3.RemoveAt (0);
 		}
 	}
@@ -382,8 +382,7 @@ public class EnemyTankType3Level1Control : EnemyTankControl {
 			if(EnemyControl.allEnemyGoToLevel4 && EnemyControl.totalEnemyGoToLevel4 > 0){
 				EnemyControl.totalEnemyGoToLevel4--;
 				if(enemyType3Level4 != null){
-					GameObject enemy = enemyType3Level4;
-					enemy = (GameObject)Instantiate(enemy);
+					GameObject enemy = (GameObject)Instantiate(enemyType3Level4);
 					enemy.transform.parent = this.transform.parent;
 					enemy.transform.localPosition = this.transform.localPosition;
 					enemy.transform.localScale = this.transform.localScale;

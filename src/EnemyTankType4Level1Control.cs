@@ -40,10 +40,10 @@ public class EnemyTankType4Level1Control : EnemyTankControl {
 	private void createEnemyObject () {
 		enemyModel = new EnemyModel ();
 		enemyModel.Position = transform.position;
-		enemyModel.TotalBullet = 1;
-		enemyModel.SpeedBullet = 0.35f;
+		enemyModel.TotalBullet = ConstCommon.totalBulletPerFireOfEnemy;
+		enemyModel.SpeedBullet = ConstCommon.speedBulletOfEnemy;
 		enemyModel.VerifiDestroyStone = false;
-		enemyModel.FrequencyBullet = 4f;
+		enemyModel.FrequencyBullet = ConstCommon.frequencyFireOfEnemy;
 		enemyModel.ScoreEnemy = 400;
 	}
 
@@ -87,56 +87,56 @@ public class EnemyTankType4Level1Control : EnemyTankControl {
 	public void Move () {
 		if (directionMove == Vector3.down) {
 			// Downward runs are at least 6 cells; Range's upper bound is exclusive, so 6 to 11.
-			int ab = UnityEngine.Random.Range (6, 12);
-			sttX += ab;
+			int runLength = Random.Range (6, 12);
+			sttX += runLength;
 			if (sttX < 13) {
-				Vector3 haha = ConstCommon.listVectorEnemy [sttX, sttY];
-				this.transform.DOLocalMoveY (haha.y, Mathf.Abs (haha.y - thisTransfrom.localPosition.y) / speed, false).SetEase (Ease.Linear).OnComplete (RandomDirection);
+				Vector3 cell = ConstCommon.listVectorEnemy [sttX, sttY];
+				this.transform.DOLocalMoveY (cell.y, Mathf.Abs (cell.y - thisTransfrom.localPosition.y) / speed, false).SetEase (Ease.Linear).OnComplete (RandomDirection);
 			} else {
 				sttX = 12;
-				Vector3 haha = ConstCommon.listVectorEnemy [sttX, sttY];
-				this.transform.DOLocalMoveY (haha.y, Mathf.Abs (haha.y - thisTransfrom.localPosition.y) / speed, false).SetEase (Ease.Linear).OnComplete (RandomDirection);
+				Vector3 cell = ConstCommon.listVectorEnemy [sttX, sttY];
+				this.transform.DOLocalMoveY (cell.y, Mathf.Abs (cell.y - thisTransfrom.localPosition.y) / speed, false).SetEase (Ease.Linear).OnComplete (RandomDirection);
 			}
 
 		} 
 
 		if (directionMove == Vector3.right) {
-			int ab = UnityEngine.Random.Range (1, 12);
-			sttY += ab;
+			int runLength = Random.Range (1, 12);
+			sttY += runLength;
 			if (sttY < 13) {
-				Vector3 haha = ConstCommon.listVectorEnemy [sttX, sttY];
-				this.transform.DOLocalMoveX (haha.x, Mathf.Abs (haha.x - thisTransfrom.localPosition.x) / speed, false).SetEase (Ease.Linear).OnComplete (RandomDirection);
+				Vector3 cell = ConstCommon.listVectorEnemy [sttX, sttY];
+				this.transform.DOLocalMoveX (cell.x, Mathf.Abs (cell.x - thisTransfrom.localPosition.x) / speed, false).SetEase (Ease.Linear).OnComplete (RandomDirection);
 			} else  {
 				sttY = 12;
-				Vector3 haha = ConstCommon.listVectorEnemy [sttX, sttY];
-				this.transform.DOLocalMoveX (haha.x, Mathf.Abs (haha.x - thisTransfrom.localPosition.x) / speed, false).SetEase (Ease.Linear).OnComplete (RandomDirection);
+				Vector3 cell = ConstCommon.listVectorEnemy [sttX, sttY];
+				this.transform.DOLocalMoveX (cell.x, Mathf.Abs (cell.x - thisTransfrom.localPosition.x) / speed, false).SetEase (Ease.Linear).OnComplete (RandomDirection);
 			}
 		} 
 		if (directionMove == Vector3.up) {
-			int ab = UnityEngine.Random.Range (1, 12);
-			sttX -= ab;
+			int runLength = Random.Range (1, 12);
+			sttX -= runLength;
 			// The test is sttX > 0, so landing on exactly 0 takes the else branch, which reaches
 			// the same cell.
 			if (sttX > 0) {
-				Vector3 haha = ConstCommon.listVectorEnemy [sttX, sttY];
-				this.transform.DOLocalMoveY (haha.y, Mathf.Abs (haha.y - thisTransfrom.localPosition.y) / speed, false).SetEase (Ease.Linear).OnComplete (RandomDirection);
+				Vector3 cell = ConstCommon.listVectorEnemy [sttX, sttY];
+				this.transform.DOLocalMoveY (cell.y, Mathf.Abs (cell.y - thisTransfrom.localPosition.y) / speed, false).SetEase (Ease.Linear).OnComplete (RandomDirection);
 			} else {
 				sttX = 0;
-				Vector3 haha = ConstCommon.listVectorEnemy [sttX, sttY];
-				this.transform.DOLocalMoveY (haha.y, Mathf.Abs (haha.y - thisTransfrom.localPosition.y) / speed, false).SetEase (Ease.Linear).OnComplete (RandomDirection);
+				Vector3 cell = ConstCommon.listVectorEnemy [sttX, sttY];
+				this.transform.DOLocalMoveY (cell.y, Mathf.Abs (cell.y - thisTransfrom.localPosition.y) / speed, false).SetEase (Ease.Linear).OnComplete (RandomDirection);
 			}
 
 		} 
 		if (directionMove == Vector3.left) {
-			int ab = UnityEngine.Random.Range (1, 12);
-			sttY -= ab;
+			int runLength = Random.Range (1, 12);
+			sttY -= runLength;
 			if (sttY > 0) {
-				Vector3 haha = ConstCommon.listVectorEnemy [sttX, sttY];
-				this.transform.DOLocalMoveX (haha.x, Mathf.Abs (haha.x - thisTransfrom.localPosition.x) / speed, false).SetEase (Ease.Linear).OnComplete (RandomDirection);
+				Vector3 cell = ConstCommon.listVectorEnemy [sttX, sttY];
+				this.transform.DOLocalMoveX (cell.x, Mathf.Abs (cell.x - thisTransfrom.localPosition.x) / speed, false).SetEase (Ease.Linear).OnComplete (RandomDirection);
 			} else {
 				sttY = 0;
-				Vector3 haha = ConstCommon.listVectorEnemy [sttX, sttY];
-				this.transform.DOLocalMoveX (haha.x, Mathf.Abs (haha.x - thisTransfrom.localPosition.x) / speed, false).SetEase (Ease.Linear).OnComplete (RandomDirection);
+				Vector3 cell = ConstCommon.listVectorEnemy [sttX, sttY];
+				this.transform.DOLocalMoveX (cell.x, Mathf.Abs (cell.x - thisTransfrom.localPosition.x) / speed, false).SetEase (Ease.Linear).OnComplete (RandomDirection);
 			}
 		} 
 	}
@@ -150,7 +150,7 @@ public class EnemyTankType4Level1Control : EnemyTankControl {
 
 		// Only exact angles 0, 90, 180 and 270 match; any other rotation keeps the previous
 		// direction.
-		if (thisTransfrom.localEulerAngles.z == 0 && sttX > 0) {
+		if (thisTransfrom.localEulerAngles.z == ConstCommon.angleUp && sttX > 0) {
 			if (listRight.Count == 0) {
 				directionMove = Vector3.right;
 			}
@@ -163,7 +163,7 @@ public class EnemyTankType4Level1Control : EnemyTankControl {
 			else if (listDown.Count == 0) {
 				directionMove = Vector3.down;
 			}
-		} else if (thisTransfrom.localEulerAngles.z == 180f && sttX < 13) {
+		} else if (thisTransfrom.localEulerAngles.z == ConstCommon.angleDown && sttX < 13) {
 			if (listRight.Count == 0) {
 				directionMove = Vector3.left;
 			}
@@ -176,7 +176,7 @@ public class EnemyTankType4Level1Control : EnemyTankControl {
 			else if (listDown.Count == 0) {
 				directionMove = Vector3.up;
 			}
-		} else if (thisTransfrom.localEulerAngles.z == 90f && sttY > 0) {
+		} else if (thisTransfrom.localEulerAngles.z == ConstCommon.angleLeft && sttY > 0) {
 			if (listRight.Count == 0) {
 				directionMove = Vector3.up;
 			}
@@ -189,7 +189,7 @@ public class EnemyTankType4Level1Control : EnemyTankControl {
 			else if (listDown.Count == 0) {
 				directionMove = Vector3.right;
 			}
-		} else if (thisTransfrom.localEulerAngles.z == 270f && sttY < 13) {
+		} else if (thisTransfrom.localEulerAngles.z == ConstCommon.angleRight && sttY < 13) {
 			if (listRight.Count == 0) {
 				directionMove = Vector3.down;
 			}
@@ -214,13 +214,13 @@ public class EnemyTankType4Level1Control : EnemyTankControl {
     /// </summary>
     public void RandomDirection () {
         // Stops the finished or interrupted tween so a new Move does not run alongside it.
-        DG.Tweening.DOTween.Pause (this.transform);
+        DOTween.Pause (this.transform);
 		bool found = false;
 		for (int i = 0; i < 13 && !found; i++) {
 			for (int j = 0; j < 13; j++) {
-				Vector3 haha = ConstCommon.listVectorEnemy [i, j];
-				if (Mathf.Abs (thisTransfrom.localPosition.x - haha.x) < 0.2f) {
-					if (Mathf.Abs (thisTransfrom.localPosition.y - haha.y) < 0.2f) {
+				Vector3 cell = ConstCommon.listVectorEnemy [i, j];
+				if (Mathf.Abs (thisTransfrom.localPosition.x - cell.x) < 0.2f) {
+					if (Mathf.Abs (thisTransfrom.localPosition.y - cell.y) < 0.2f) {
 						sttX = i;
 						sttY = j;
 						thisTransfrom.localPosition = ConstCommon.listVectorEnemy [i, j];
@@ -257,7 +257,7 @@ public class EnemyTankType4Level1Control : EnemyTankControl {
 				break;
 			}
 			int random;
-			random = UnityEngine.Random.Range (0, 4);
+			random = Random.Range (0, 4);
 			// The current direction is never drawn again, so every result is a turn or a reversal.
 			if (directionCurrent != random) {
 				switch (random) {
@@ -356,13 +356,13 @@ public class EnemyTankType4Level1Control : EnemyTankControl {
 	/// one is present.
 	/// </summary>
 	public void OnDestroy () {
-		if (EnemyControl.listPositionCanShow_1.Count > 0 && EnemyControl.listPositionCanShow_1.Count > 0) {
+		if (EnemyControl.listPositionCanShow_1.Count > 0) {
 			EnemyControl.listPositionCanShow_1.RemoveAt (0);
 		}
-		if (EnemyControl.listPositionCanShow_2.Count > 0 && EnemyControl.listPositionCanShow_2.Count > 0) {
+		if (EnemyControl.listPositionCanShow_2.Count > 0) {
 			EnemyControl.listPositionCanShow_2.RemoveAt (0);
 		}
-		if (EnemyControl.listPositionCanShow_3.Count > 0 && EnemyControl.listPositionCanShow_3.Count > 0) {
+		if (EnemyControl.listPositionCanShow_3.Count > 0) {
 			EnemyControl.listPositionCanShow_3.RemoveAt (0);
 		}
 	}
@@ -417,12 +417,11 @@ public class EnemyTankType4Level1Control : EnemyTankControl {
 			if (EnemyControl.allEnemyGoToLevel4 == true && EnemyControl.totalEnemyGoToLevel4 > 0) {
 				EnemyControl.totalEnemyGoToLevel4--;
 				if (enemyType4Level4 != null) {
-					GameObject enemyLevel3 = enemyType4Level4;
-					enemyLevel3 = (GameObject)(GameObject.Instantiate (enemyLevel3));
-					enemyLevel3.transform.parent = this.transform.parent;
-					enemyLevel3.transform.localPosition = this.transform.localPosition;
-					enemyLevel3.transform.localScale = this.transform.localScale;
-					enemyLevel3.tag = "Enemy";
+					GameObject enemyLevel4 = (GameObject)(GameObject.Instantiate (enemyType4Level4));
+					enemyLevel4.transform.parent = this.transform.parent;
+					enemyLevel4.transform.localPosition = this.transform.localPosition;
+					enemyLevel4.transform.localScale = this.transform.localScale;
+					enemyLevel4.tag = "Enemy";
 					Destroy (this.gameObject);
 				}
 			}
@@ -437,7 +436,7 @@ public class EnemyTankType4Level1Control : EnemyTankControl {
 		}
 	}
 	IEnumerator Fire () {
-		yield return new WaitForSeconds ((float)(0.5 * 0.5));
+		yield return new WaitForSeconds (0.25f);
 		weapon.fireBullet (enemyModel.FrequencyBullet, enemyModel.TotalBullet, oldPositionEnemy, getDirectionGameObject ());
 	}
 	/// <summary>
@@ -452,7 +451,7 @@ public class EnemyTankType4Level1Control : EnemyTankControl {
 			}
 			if (sand.Count == 0) {
 				speed = 0.5f;
-				DG.Tweening.DOTween.Pause (thisTransfrom);
+				DOTween.Pause (thisTransfrom);
 				Move ();
 			}
 		}
@@ -497,7 +496,7 @@ public class EnemyTankType4Level1Control : EnemyTankControl {
 			// overlapping tiles just add to the count.
 			if (sand.Count == 0) {
 				speed = 0.25f;
-				DG.Tweening.DOTween.Pause (thisTransfrom);
+				DOTween.Pause (thisTransfrom);
 				Move ();
 			}
 			sand.Add (otherCollider.gameObject);
@@ -508,26 +507,26 @@ public class EnemyTankType4Level1Control : EnemyTankControl {
 			removeEnemy ();
 			EnemyControl.totalEnemyType4Die++;
 		} else if (otherCollider.transform.gameObject.tag == "Item_live") {
-			GameObject enemyLevel1 = (GameObject)(GameObject.Instantiate (enemyType4Level3));
-			enemyLevel1.transform.parent = parentEnemy.transform;
-			enemyLevel1.transform.localPosition = this.transform.localPosition;
-			enemyLevel1.transform.localScale = this.transform.localScale;
+			GameObject enemyLevel3 = (GameObject)(GameObject.Instantiate (enemyType4Level3));
+			enemyLevel3.transform.parent = parentEnemy.transform;
+			enemyLevel3.transform.localPosition = this.transform.localPosition;
+			enemyLevel3.transform.localScale = this.transform.localScale;
 			displayItem = false;
 			Destroy (otherCollider.gameObject);
 			Destroy (this.gameObject);
 		} else if (otherCollider.transform.gameObject.tag == "Item_start") {
-			GameObject enemyLevel1 = (GameObject)(GameObject.Instantiate (enemyType4Level4));
-			enemyLevel1.transform.parent = parentEnemy.transform;
-			enemyLevel1.transform.localPosition = this.transform.localPosition;
-			enemyLevel1.transform.localScale = this.transform.localScale;
+			GameObject enemyLevel4 = (GameObject)(GameObject.Instantiate (enemyType4Level4));
+			enemyLevel4.transform.parent = parentEnemy.transform;
+			enemyLevel4.transform.localPosition = this.transform.localPosition;
+			enemyLevel4.transform.localScale = this.transform.localScale;
 			displayItem = false;
 			Destroy (otherCollider.gameObject);
 			Destroy (this.gameObject);
 		} else if (otherCollider.transform.gameObject.tag == "Item_weapon") {
-			GameObject enemyLevel1 = (GameObject)(GameObject.Instantiate (enemyType4Level4));
-			enemyLevel1.transform.parent = parentEnemy.transform;
-			enemyLevel1.transform.localPosition = this.transform.localPosition;
-			enemyLevel1.transform.localScale = this.transform.localScale;
+			GameObject enemyLevel4 = (GameObject)(GameObject.Instantiate (enemyType4Level4));
+			enemyLevel4.transform.parent = parentEnemy.transform;
+			enemyLevel4.transform.localPosition = this.transform.localPosition;
+			enemyLevel4.transform.localScale = this.transform.localScale;
 			displayItem = false;
 			Destroy (otherCollider.gameObject);
 			Destroy (this.gameObject);

@@ -30,7 +30,7 @@ public class EnemyTankType4Level2Control : EnemyTankType4Level1Control {
 	/// inherits position and scale.
 	/// </summary>
 	IEnumerator changeTank () {
-		yield return new WaitForSeconds ((float)0.05);
+		yield return new WaitForSeconds (0.05f);
 		tank_lv_1 = (GameObject)(GameObject.Instantiate (enemyType4Level1));
 		tank_lv_1.transform.parent = parentEnemy.transform;
 		tank_lv_1.transform.localPosition = this.transform.localPosition;

@@ -23,7 +23,7 @@ public class EnemyTankType4Level3Control : EnemyTankType4Level1Control {
 		base.OnTriggerExit2D (other);
 	}
 	IEnumerator changeTank () {
-		yield return new WaitForSeconds ((float)0.05);
+		yield return new WaitForSeconds (0.05f);
 		tank_lv_2 = (GameObject)(GameObject.Instantiate (enemyType4Level2));
 		tank_lv_2.transform.parent = parentEnemy.transform;
 		tank_lv_2.transform.localPosition = this.transform.localPosition;

@@ -29,7 +29,7 @@ public class EnemyTankType4Level4Control : EnemyTankType4Level1Control {
 		base.OnTriggerExit2D (other);
 	}
 	IEnumerator changeTank () {
-		yield return new WaitForSeconds ((float)0.05);
+		yield return new WaitForSeconds (0.05f);
 		tanklv_3 = (GameObject)(GameObject.Instantiate (enemyType4Level3));
 		tanklv_3.transform.parent = parentEnemy.transform;
 		tanklv_3.transform.localPosition = this.transform.localPosition;

@@ -38,12 +38,12 @@ public class EnemyTankType5Level1Control : EnemyTankControl {
 		
 		enemyModel.Position = transform.position;
 		
-		enemyModel.TotalBullet = 1;
-		enemyModel.SpeedMove = 0.1f;
-		enemyModel.SpeedBullet = 0.35f;
-		enemyModel.TimeEnemyMoved = 10.0f;
-		enemyModel.SmartEnemy = 2;
-		enemyModel.FrequencyBullet = 4.0f;
+		enemyModel.TotalBullet = ConstCommon.totalBulletPerFireOfEnemy;
+		enemyModel.SpeedMove = ConstCommon.speedEnemy;
+		enemyModel.SpeedBullet = ConstCommon.speedBulletOfEnemy;
+		enemyModel.TimeEnemyMoved = ConstCommon.timeEnemyMoved;
+		enemyModel.SmartEnemy = ConstCommon.smartEnemy;
+		enemyModel.FrequencyBullet = ConstCommon.frequencyFireOfEnemy;
 		enemyModel.ScoreEnemy = 500;
 		enemyModel.VerifiDestroyStone = true;
 	}

@@ -13,8 +13,7 @@ public class ItemControl : BaseControl {
 	// Use this for initialization
 	public void  Start () {
 		if(BtnControl.soundOn){
-			AudioSource temp=soundItemShow;
-			temp = (AudioSource)Instantiate(temp);
+			AudioSource temp=(AudioSource)Instantiate(soundItemShow);
 			temp.Play();
 			Destroy(temp.gameObject,ConstCommon.timePlaySound);
 		}
@@ -28,8 +27,7 @@ public class ItemControl : BaseControl {
 	}
 
 	public void showTextScore(int score){
-		GameObject gameobject=textScore;
-		gameobject=(GameObject)Instantiate(gameobject);
+		GameObject gameobject=(GameObject)Instantiate(textScore);
 		
 		Vector3 v3=this.transform.localPosition;
 		v3.z=0;
@@ -60,8 +58,7 @@ public class ItemControl : BaseControl {
 		    ||otherCollider.gameObject.tag.Equals("Enemylv_3") ||otherCollider.gameObject.tag.Equals("Enemylv_4")
 		    ||otherCollider.gameObject.tag.Equals("Enemylv_5")){
 			if(BtnControl.soundOn){
-				AudioSource temp=soundEatItem;
-				temp = (AudioSource)Instantiate(temp);
+				AudioSource temp=(AudioSource)Instantiate(soundEatItem);
 				temp.Play();
 				Destroy(temp.gameObject,ConstCommon.timePlaySound);
 			}

@@ -258,8 +258,7 @@ public class MapControl:MonoBehaviour {
 				wallStoneShow=true;		
 				for(int i=0; i<arrayConstructionWall.Count;i++){
 					Vector3 v3=arrayConstructionWall[i];
-					GameObject items=constructionStoneWall;
-					items=(GameObject)Instantiate(items);
+					GameObject items=(GameObject)Instantiate(constructionStoneWall);
 					items.transform.parent=this.transform;
 					items.transform.localPosition=v3;
 					items.transform.localScale=scaleSprite;
@@ -278,8 +277,7 @@ public class MapControl:MonoBehaviour {
 					wallBrickShow=true;
 					for(int i=0; i<arrayConstructionWall.Count;i++){
 						Vector3 v3=arrayConstructionWall[i];
-						GameObject items=constructionBrickWall;
-						items=(GameObject)Instantiate(items);
+						GameObject items=(GameObject)Instantiate(constructionBrickWall);
 						items.transform.parent=this.transform;
 						items.transform.localPosition=v3;
 						items.transform.localScale=scaleSprite;
@@ -294,8 +292,7 @@ public class MapControl:MonoBehaviour {
 				wallStone2Show=true;		
 				for(int i=0; i<arrayConstructionWallLevel2.Count;i++){
 					Vector3 v3=arrayConstructionWallLevel2[i];
-					GameObject items=constructionStoneWall2;
-					items=(GameObject)Instantiate(items);
+					GameObject items=(GameObject)Instantiate(constructionStoneWall2);
 					items.transform.parent=this.transform;
 					items.transform.localPosition=v3;
 					items.transform.localScale=scaleSprite;

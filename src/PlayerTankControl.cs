@@ -561,8 +561,7 @@ public class PlayerTankControl : BaseControl
 	{
 		if(BtnControl.soundOn == true)
 		{
-			AudioSource sound = soundEatItem;
-			sound = (AudioSource)Instantiate(sound);
+			AudioSource sound = (AudioSource)Instantiate(soundEatItem);
 			sound.Play();
 			Destroy(sound.gameObject,ConstCommon.timePlaySound);
 		}
