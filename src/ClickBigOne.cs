@@ -14,7 +14,6 @@ public class ClickBigOne : MonoBehaviour {
 			
 			foreach (Touch touch in Input.touches) {
 				// Get the position of the screen is touched
-				Ray ray = Camera.main.ScreenPointToRay (touch.position);
 				if (touch.phase == TouchPhase.Began) {
 					Vector3 touchObjectPosition = Camera.main.ScreenToWorldPoint (touch.position);
 					Vector2 touchObjectPosition2 = new Vector2 (touchObjectPosition.x, touchObjectPosition.y);

@@ -49,7 +49,7 @@ public class PlayerTankControl : BaseControl
 		// Grid rows for snapping y, also ascending.
 		controlPositionY = new float[]{-2.2f, -2.0f, -1.82f, -1.64f, -1.46f, -1.28f, -1.10f, -0.92f, -0.74f,-0.56f,-0.37f,-0.19f, -0.014f, 0.18f, 0.35f, 0.55f,0.72f, 0.89f, 1.10f, 1.27f, 1.46f, 1.64f, 1.82f, 2.01f, 2.19f};
 		canMove = true;
-		weapon = GetComponent<WeaponControlPlayer>() as WeaponControlPlayer;	
+		weapon = GetComponent<WeaponControlPlayer>();	
 		// playerModel must already be set by the subclass, or this throws.
 		playerModel.PlayerProtected = PlayerControl.useProtected;
 		

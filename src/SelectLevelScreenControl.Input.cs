@@ -24,9 +24,6 @@ public partial class SelectLevelScreenControl : MonoBehaviour {
 			// two different tiles, and the last one matched sets level.
 			foreach (Touch touch in Input.touches)
 			{
-				// ray is not used by the hit test below, which works from a world-space point
-				// instead.
-				Ray ray = Camera.main.ScreenPointToRay(touch.position);
 				if(touch.phase == TouchPhase.Began)
 				{
 					// The screen point is turned into world space and z is dropped. This only

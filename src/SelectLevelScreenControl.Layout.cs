@@ -80,12 +80,12 @@ public partial class SelectLevelScreenControl : MonoBehaviour {
 		sizeMap1 = map1.renderer.bounds.size.x * (Screen.width / 800f);
 		// The horizontal gap between buttons is a third of a button width, so one column step is
 		// 4/3 of a width. For example, a 0.9-unit button gives a gap of 0.3 and a step of 1.2.
-		halfSimeMap1=sizeMap1/3;
+		gapMap1=sizeMap1/3;
 		
 		sizeMap1Y= map1.renderer.bounds.size.y * (Screen.height / 480f);
 		// The vertical gap is a fifth of a button height, so one row step is 1.2 heights. For
 		// example, a 0.8-unit button gives a gap of 0.16 and a step of 0.96.
-		halfSimeMap1Y=sizeMap1Y/5;
+		gapMap1Y=sizeMap1Y/5;
 		
 		// Row 1 of page 1 holds levels 1 to 6. Each one is placed one column step right of the
 		// level before it, so each needs the previous button already positioned.
@@ -94,28 +94,28 @@ public partial class SelectLevelScreenControl : MonoBehaviour {
 		slMap2.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
 		// transform.position and localPosition are used interchangeably here. That holds because
 		// every instance is created without a parent.
-		slMap2.transform.localPosition = new Vector3( slMap1.transform.position.x + sizeMap1 + halfSimeMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),-2);
+		slMap2.transform.localPosition = new Vector3( slMap1.transform.position.x + sizeMap1 + gapMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),-2);
 		
 		
 		slMap3 = (GameObject)Instantiate (map3);
 		slMap3.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		slMap3.transform.localPosition = new Vector3( slMap2.transform.position.x + sizeMap1 + halfSimeMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),-2);
+		slMap3.transform.localPosition = new Vector3( slMap2.transform.position.x + sizeMap1 + gapMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),-2);
 		
 		
 		slMap4 = (GameObject)Instantiate (map4);
 		slMap4.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		slMap4.transform.localPosition = new Vector3( slMap3.transform.position.x + sizeMap1 + halfSimeMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),-2);
+		slMap4.transform.localPosition = new Vector3( slMap3.transform.position.x + sizeMap1 + gapMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),-2);
 		
 		
 		slMap5 = (GameObject)Instantiate (map5);
 		slMap5.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		slMap5.transform.localPosition = new Vector3( slMap4.transform.position.x + sizeMap1 + halfSimeMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),-2);
+		slMap5.transform.localPosition = new Vector3( slMap4.transform.position.x + sizeMap1 + gapMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),-2);
 		
 		
 		
 		slMap6 = (GameObject)Instantiate (map6);
 		slMap6.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		slMap6.transform.localPosition = new Vector3( slMap5.transform.position.x + sizeMap1 + halfSimeMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),-2);
+		slMap6.transform.localPosition = new Vector3( slMap5.transform.position.x + sizeMap1 + gapMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),-2);
 		
 		
 		
@@ -123,60 +123,60 @@ public partial class SelectLevelScreenControl : MonoBehaviour {
 		// 1.
 		slMap7 = (GameObject)Instantiate (map7);
 		slMap7.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		slMap7.transform.localPosition = new Vector3(1f * ((0 - objBackground.renderer.bounds.size.x/2) + (slMap1.renderer.bounds.size.x * tempX)),slMap1.transform.position.y - sizeMap1Y- halfSimeMap1Y,-2);
+		slMap7.transform.localPosition = new Vector3(1f * ((0 - objBackground.renderer.bounds.size.x/2) + (slMap1.renderer.bounds.size.x * tempX)),slMap1.transform.position.y - sizeMap1Y- gapMap1Y,-2);
 		
 		
 		slMap8 = (GameObject)Instantiate (map8);
 		slMap8.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
 		// Levels 8 to 12 take the y of level 7, so the whole row follows level 7 if it is moved.
-		slMap8.transform.localPosition = new Vector3( slMap7.transform.position.x + sizeMap1 + halfSimeMap1,slMap7.transform.position.y,-2);
+		slMap8.transform.localPosition = new Vector3( slMap7.transform.position.x + sizeMap1 + gapMap1,slMap7.transform.position.y,-2);
 		
 		slMap9 = (GameObject)Instantiate (map9);
 		slMap9.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		slMap9.transform.localPosition = new Vector3( slMap8.transform.position.x + sizeMap1 + halfSimeMap1,slMap7.transform.position.y,-2);
+		slMap9.transform.localPosition = new Vector3( slMap8.transform.position.x + sizeMap1 + gapMap1,slMap7.transform.position.y,-2);
 		
 		slMap10 = (GameObject)Instantiate (map10);
 		slMap10.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		slMap10.transform.localPosition = new Vector3( slMap9.transform.position.x + sizeMap1 + halfSimeMap1,slMap7.transform.position.y,-2);
+		slMap10.transform.localPosition = new Vector3( slMap9.transform.position.x + sizeMap1 + gapMap1,slMap7.transform.position.y,-2);
 		
 		
 		slMap11 = (GameObject)Instantiate (map11);
 		slMap11.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		slMap11.transform.localPosition = new Vector3( slMap10.transform.position.x + sizeMap1 + halfSimeMap1,slMap7.transform.position.y,-2);
+		slMap11.transform.localPosition = new Vector3( slMap10.transform.position.x + sizeMap1 + gapMap1,slMap7.transform.position.y,-2);
 		
 		
 		slMap12 = (GameObject)Instantiate (map12);
 		slMap12.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		slMap12.transform.localPosition = new Vector3( slMap11.transform.position.x + sizeMap1 + halfSimeMap1,slMap7.transform.position.y,-2);
+		slMap12.transform.localPosition = new Vector3( slMap11.transform.position.x + sizeMap1 + gapMap1,slMap7.transform.position.y,-2);
 		
 		// Level 13 starts row 3, one row step below level 7. Page 1 is 6 columns by 3 rows, which
 		// gives 18 levels.
 		slMap13 = (GameObject)Instantiate (map13);
 		slMap13.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		slMap13.transform.localPosition = new Vector3(1f * ((0 - objBackground.renderer.bounds.size.x/2) + (slMap1.renderer.bounds.size.x * tempX)),slMap7.transform.position.y - sizeMap1Y- halfSimeMap1Y,-2);
+		slMap13.transform.localPosition = new Vector3(1f * ((0 - objBackground.renderer.bounds.size.x/2) + (slMap1.renderer.bounds.size.x * tempX)),slMap7.transform.position.y - sizeMap1Y- gapMap1Y,-2);
 		
 		slMap14 = (GameObject)Instantiate (map14);
 		slMap14.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
 		// In row 3 the x comes from the row-2 button in the same column chain, not from the row-3
 		// neighbour. For example, level 14 uses level 7's x. Both give the same column positions
 		// because rows start at the same x.
-		slMap14.transform.localPosition = new Vector3( slMap7.transform.position.x + sizeMap1 + halfSimeMap1,slMap13.transform.position.y,-2);
+		slMap14.transform.localPosition = new Vector3( slMap7.transform.position.x + sizeMap1 + gapMap1,slMap13.transform.position.y,-2);
 		
 		slMap15 = (GameObject)Instantiate (map15);
 		slMap15.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		slMap15.transform.localPosition = new Vector3( slMap8.transform.position.x + sizeMap1 + halfSimeMap1,slMap13.transform.position.y,-2);
+		slMap15.transform.localPosition = new Vector3( slMap8.transform.position.x + sizeMap1 + gapMap1,slMap13.transform.position.y,-2);
 		
 		slMap16 = (GameObject)Instantiate (map16);
 		slMap16.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		slMap16.transform.localPosition = new Vector3( slMap9.transform.position.x + sizeMap1 + halfSimeMap1,slMap13.transform.position.y,-2);
+		slMap16.transform.localPosition = new Vector3( slMap9.transform.position.x + sizeMap1 + gapMap1,slMap13.transform.position.y,-2);
 		
 		slMap17 = (GameObject)Instantiate (map17);
 		slMap17.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		slMap17.transform.localPosition = new Vector3( slMap10.transform.position.x + sizeMap1 + halfSimeMap1,slMap13.transform.position.y,-2);
+		slMap17.transform.localPosition = new Vector3( slMap10.transform.position.x + sizeMap1 + gapMap1,slMap13.transform.position.y,-2);
 		
 		slMap18 = (GameObject)Instantiate (map18);
 		slMap18.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		slMap18.transform.localPosition = new Vector3( slMap11.transform.position.x + sizeMap1 + halfSimeMap1,slMap13.transform.position.y,-2);
+		slMap18.transform.localPosition = new Vector3( slMap11.transform.position.x + sizeMap1 + gapMap1,slMap13.transform.position.y,-2);
 		
 		// Pages 2 to 4 are not laid out from scratch. Level n for n from 19 to 72 copies the
 		// position of level n-18 and moves it right by one panel width, so later pages repeat page
@@ -652,82 +652,82 @@ public partial class SelectLevelScreenControl : MonoBehaviour {
 		//----------------------
 		cl_slMap2 = (GameObject)Instantiate (cl_map2);
 		cl_slMap2.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		cl_slMap2.transform.localPosition = new Vector3( slMap1.transform.position.x + sizeMap1 + halfSimeMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),2);
+		cl_slMap2.transform.localPosition = new Vector3( slMap1.transform.position.x + sizeMap1 + gapMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),2);
 		//----------------------
 		cl_slMap3 = (GameObject)Instantiate (cl_map3);
 		cl_slMap3.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		cl_slMap3.transform.localPosition = new Vector3( slMap2.transform.position.x + sizeMap1 + halfSimeMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),2);
+		cl_slMap3.transform.localPosition = new Vector3( slMap2.transform.position.x + sizeMap1 + gapMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),2);
 		//----------------------
 		cl_slMap4 = (GameObject)Instantiate (cl_map4);
 		cl_slMap4.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		cl_slMap4.transform.localPosition = new Vector3( slMap3.transform.position.x + sizeMap1 + halfSimeMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),2);
+		cl_slMap4.transform.localPosition = new Vector3( slMap3.transform.position.x + sizeMap1 + gapMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),2);
 		//----------------------
 		cl_slMap5 = (GameObject)Instantiate (cl_map5);
 		cl_slMap5.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		cl_slMap5.transform.localPosition = new Vector3( slMap4.transform.position.x + sizeMap1 + halfSimeMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),2);
+		cl_slMap5.transform.localPosition = new Vector3( slMap4.transform.position.x + sizeMap1 + gapMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),2);
 		//----------------------
 		cl_slMap6 = (GameObject)Instantiate (cl_map6);
 		cl_slMap6.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		cl_slMap6.transform.localPosition = new Vector3( slMap5.transform.position.x + sizeMap1 + halfSimeMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),2);
+		cl_slMap6.transform.localPosition = new Vector3( slMap5.transform.position.x + sizeMap1 + gapMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),2);
 		//----------------------
 		cl_slMap7 = (GameObject)Instantiate (cl_map7);
 		cl_slMap7.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
 		// Pressed copies for rows 2 and 3 read the already placed slMap positions instead of
 		// recomputing them, so they follow any change made to the buttons.
-		cl_slMap7.transform.localPosition = new Vector3(1f * ((0 - objBackground.renderer.bounds.size.x/2) + (slMap1.renderer.bounds.size.x * tempX)),slMap1.transform.position.y - sizeMap1Y- halfSimeMap1Y,2);
+		cl_slMap7.transform.localPosition = new Vector3(1f * ((0 - objBackground.renderer.bounds.size.x/2) + (slMap1.renderer.bounds.size.x * tempX)),slMap1.transform.position.y - sizeMap1Y- gapMap1Y,2);
 		//----------------------
 		cl_slMap8 = (GameObject)Instantiate (cl_map8);
 		cl_slMap8.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		cl_slMap8.transform.localPosition = new Vector3( slMap7.transform.position.x + sizeMap1 + halfSimeMap1,slMap7.transform.position.y,2);
+		cl_slMap8.transform.localPosition = new Vector3( slMap7.transform.position.x + sizeMap1 + gapMap1,slMap7.transform.position.y,2);
 		//----------------------
 		cl_slMap9 = (GameObject)Instantiate (cl_map9);
 		cl_slMap9.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		cl_slMap9.transform.localPosition = new Vector3( slMap8.transform.position.x + sizeMap1 + halfSimeMap1,slMap7.transform.position.y,2);
+		cl_slMap9.transform.localPosition = new Vector3( slMap8.transform.position.x + sizeMap1 + gapMap1,slMap7.transform.position.y,2);
 		//----------------------
 		cl_slMap10 = (GameObject)Instantiate (cl_map10);
 		cl_slMap10.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		cl_slMap10.transform.localPosition = new Vector3( slMap9.transform.position.x + sizeMap1 + halfSimeMap1,slMap7.transform.position.y,2);
+		cl_slMap10.transform.localPosition = new Vector3( slMap9.transform.position.x + sizeMap1 + gapMap1,slMap7.transform.position.y,2);
 		//----------------------
 		cl_slMap11 = (GameObject)Instantiate (cl_map11);
 		cl_slMap11.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		cl_slMap11.transform.localPosition = new Vector3( slMap10.transform.position.x + sizeMap1 + halfSimeMap1,slMap7.transform.position.y,2);
+		cl_slMap11.transform.localPosition = new Vector3( slMap10.transform.position.x + sizeMap1 + gapMap1,slMap7.transform.position.y,2);
 		//----------------------
 		cl_slMap12 = (GameObject)Instantiate (cl_map12);
 		cl_slMap12.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		cl_slMap12.transform.localPosition = new Vector3( slMap11.transform.position.x + sizeMap1 + halfSimeMap1,slMap7.transform.position.y,2);
+		cl_slMap12.transform.localPosition = new Vector3( slMap11.transform.position.x + sizeMap1 + gapMap1,slMap7.transform.position.y,2);
 		//----------------------
 		cl_slMap13 = (GameObject)Instantiate (cl_map13);
 		cl_slMap13.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		cl_slMap13.transform.localPosition = new Vector3(1f * ((0 - objBackground.renderer.bounds.size.x/2) + (slMap1.renderer.bounds.size.x * tempX)),slMap7.transform.position.y - sizeMap1Y- halfSimeMap1Y,2);
+		cl_slMap13.transform.localPosition = new Vector3(1f * ((0 - objBackground.renderer.bounds.size.x/2) + (slMap1.renderer.bounds.size.x * tempX)),slMap7.transform.position.y - sizeMap1Y- gapMap1Y,2);
 		//----------------------
 		cl_slMap14 = (GameObject)Instantiate (cl_map14);
 		cl_slMap14.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		cl_slMap14.transform.localPosition = new Vector3( slMap7.transform.position.x + sizeMap1 + halfSimeMap1,slMap13.transform.position.y,2);
+		cl_slMap14.transform.localPosition = new Vector3( slMap7.transform.position.x + sizeMap1 + gapMap1,slMap13.transform.position.y,2);
 		//----------------------
 		cl_slMap15 = (GameObject)Instantiate (cl_map15);
 		cl_slMap15.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		cl_slMap15.transform.localPosition = new Vector3( slMap8.transform.position.x + sizeMap1 + halfSimeMap1,slMap13.transform.position.y,2);
+		cl_slMap15.transform.localPosition = new Vector3( slMap8.transform.position.x + sizeMap1 + gapMap1,slMap13.transform.position.y,2);
 		//----------------------
 		cl_slMap16 = (GameObject)Instantiate (cl_map16);
 		cl_slMap16.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		cl_slMap16.transform.localPosition = new Vector3( slMap9.transform.position.x + sizeMap1 + halfSimeMap1,slMap13.transform.position.y,2);
+		cl_slMap16.transform.localPosition = new Vector3( slMap9.transform.position.x + sizeMap1 + gapMap1,slMap13.transform.position.y,2);
 		//----------------------
 		cl_slMap17 = (GameObject)Instantiate (cl_map17);
 		cl_slMap17.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		cl_slMap17.transform.localPosition = new Vector3( slMap10.transform.position.x + sizeMap1 + halfSimeMap1,slMap13.transform.position.y,2);
+		cl_slMap17.transform.localPosition = new Vector3( slMap10.transform.position.x + sizeMap1 + gapMap1,slMap13.transform.position.y,2);
 		//----------------------
 		cl_slMap18 = (GameObject)Instantiate (cl_map18);
 		cl_slMap18.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		cl_slMap18.transform.localPosition = new Vector3( slMap11.transform.position.x + sizeMap1 + halfSimeMap1,slMap13.transform.position.y,2);
+		cl_slMap18.transform.localPosition = new Vector3( slMap11.transform.position.x + sizeMap1 + gapMap1,slMap13.transform.position.y,2);
 		
 		// For levels 19 to 72, the pressed copy takes the matching button's position and only its
-		// z is changed to 2. The fromcl_ names run 1 to 9 here but point at buttons 19 to 27.
-		Vector3 fromcl_SlMap1 =slMap19.transform.localPosition ;
-		fromcl_SlMap1.z=2;
+		// z is changed to 2.
+		Vector3 fromcl_SlMap19 =slMap19.transform.localPosition ;
+		fromcl_SlMap19.z=2;
 		
 		cl_slMap19 = (GameObject)Instantiate (cl_map19);
 		cl_slMap19.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		cl_slMap19.transform.localPosition=fromcl_SlMap1;
+		cl_slMap19.transform.localPosition=fromcl_SlMap19;
 		
 		// Level 29 is built before level 20. Only the position copied from the matching button
 		// matters, so the creation order of these copies makes no difference.
@@ -738,61 +738,61 @@ public partial class SelectLevelScreenControl : MonoBehaviour {
 		cl_slMap29.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
 		cl_slMap29.transform.localPosition=fromcl_SlMap29;
 		
-		Vector3 fromcl_SlMap2 =slMap20.transform.localPosition ;
-		fromcl_SlMap2.z=2;
+		Vector3 fromcl_SlMap20 =slMap20.transform.localPosition ;
+		fromcl_SlMap20.z=2;
 		
 		cl_slMap20 = (GameObject)Instantiate (cl_map20);
 		cl_slMap20.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		cl_slMap20.transform.localPosition=fromcl_SlMap2;
+		cl_slMap20.transform.localPosition=fromcl_SlMap20;
 		
-		Vector3 fromcl_SlMap3 =slMap21.transform.localPosition ;
-		fromcl_SlMap3.z=2;
+		Vector3 fromcl_SlMap21 =slMap21.transform.localPosition ;
+		fromcl_SlMap21.z=2;
 		
 		cl_slMap21 = (GameObject)Instantiate (cl_map21);
 		cl_slMap21.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		cl_slMap21.transform.localPosition=fromcl_SlMap3;
+		cl_slMap21.transform.localPosition=fromcl_SlMap21;
 		
-		Vector3 fromcl_SlMap4 =slMap22.transform.localPosition ;
-		fromcl_SlMap4.z=2;
+		Vector3 fromcl_SlMap22 =slMap22.transform.localPosition ;
+		fromcl_SlMap22.z=2;
 		
 		cl_slMap22 = (GameObject)Instantiate (cl_map22);
 		cl_slMap22.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		cl_slMap22.transform.localPosition=fromcl_SlMap4;
+		cl_slMap22.transform.localPosition=fromcl_SlMap22;
 		
-		Vector3 fromcl_SlMap5 =slMap23.transform.localPosition ;
-		fromcl_SlMap5.z=2;
+		Vector3 fromcl_SlMap23 =slMap23.transform.localPosition ;
+		fromcl_SlMap23.z=2;
 		
 		cl_slMap23 = (GameObject)Instantiate (cl_map23);
 		cl_slMap23.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		cl_slMap23.transform.localPosition=fromcl_SlMap5;
+		cl_slMap23.transform.localPosition=fromcl_SlMap23;
 		
-		Vector3 fromcl_SlMap6 =slMap24.transform.localPosition ;
-		fromcl_SlMap6.z=2;
+		Vector3 fromcl_SlMap24 =slMap24.transform.localPosition ;
+		fromcl_SlMap24.z=2;
 		
 		cl_slMap24 = (GameObject)Instantiate (cl_map24);
 		cl_slMap24.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		cl_slMap24.transform.localPosition=fromcl_SlMap6;
+		cl_slMap24.transform.localPosition=fromcl_SlMap24;
 		
-		Vector3 fromcl_SlMap7 =slMap25.transform.localPosition ;
-		fromcl_SlMap7.z=2;
+		Vector3 fromcl_SlMap25 =slMap25.transform.localPosition ;
+		fromcl_SlMap25.z=2;
 		
 		cl_slMap25 = (GameObject)Instantiate (cl_map25);
 		cl_slMap25.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		cl_slMap25.transform.localPosition=fromcl_SlMap7;
+		cl_slMap25.transform.localPosition=fromcl_SlMap25;
 		
-		Vector3 fromcl_SlMap8 =slMap26.transform.localPosition ;
-		fromcl_SlMap8.z=2;
+		Vector3 fromcl_SlMap26 =slMap26.transform.localPosition ;
+		fromcl_SlMap26.z=2;
 		
 		cl_slMap26 = (GameObject)Instantiate (cl_map26);
 		cl_slMap26.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		cl_slMap26.transform.localPosition=fromcl_SlMap8;
+		cl_slMap26.transform.localPosition=fromcl_SlMap26;
 		
-		Vector3 fromcl_SlMap9 =slMap27.transform.localPosition ;
-		fromcl_SlMap9.z=2;
+		Vector3 fromcl_SlMap27 =slMap27.transform.localPosition ;
+		fromcl_SlMap27.z=2;
 		
 		cl_slMap27 = (GameObject)Instantiate (cl_map27);
 		cl_slMap27.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		cl_slMap27.transform.localPosition=fromcl_SlMap9;
+		cl_slMap27.transform.localPosition=fromcl_SlMap27;
 		
 		Vector3 fromcl_SlMap28 =slMap28.transform.localPosition ;
 		fromcl_SlMap28.z=2;
@@ -1112,71 +1112,71 @@ public partial class SelectLevelScreenControl : MonoBehaviour {
 		//----------------------
 		clock2 = (GameObject)Instantiate (clock);
 		clock2.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		clock2.transform.localPosition = new Vector3( slMap1.transform.position.x + sizeMap1 + halfSimeMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),-4);
+		clock2.transform.localPosition = new Vector3( slMap1.transform.position.x + sizeMap1 + gapMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),-4);
 		//----------------------
 		clock3 = (GameObject)Instantiate (clock);
 		clock3.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		clock3.transform.localPosition = new Vector3( slMap2.transform.position.x + sizeMap1 + halfSimeMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),-4);
+		clock3.transform.localPosition = new Vector3( slMap2.transform.position.x + sizeMap1 + gapMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),-4);
 		//----------------------
 		clock4 = (GameObject)Instantiate (clock);
 		clock4.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		clock4.transform.localPosition = new Vector3( slMap3.transform.position.x + sizeMap1 + halfSimeMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),-4);
+		clock4.transform.localPosition = new Vector3( slMap3.transform.position.x + sizeMap1 + gapMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),-4);
 		//----------------------
 		clock5 = (GameObject)Instantiate (clock);
 		clock5.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		clock5.transform.localPosition = new Vector3( slMap4.transform.position.x + sizeMap1 + halfSimeMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),-4);
+		clock5.transform.localPosition = new Vector3( slMap4.transform.position.x + sizeMap1 + gapMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),-4);
 		//----------------------
 		clock6 = (GameObject)Instantiate (clock);
 		clock6.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		clock6.transform.localPosition = new Vector3( slMap5.transform.position.x + sizeMap1 + halfSimeMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),-4);
+		clock6.transform.localPosition = new Vector3( slMap5.transform.position.x + sizeMap1 + gapMap1,camera.orthographicSize - (slMap1.renderer.bounds.size.y * tempY),-4);
 		//----------------------
 		clock7 = (GameObject)Instantiate (clock);
 		clock7.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		clock7.transform.localPosition = new Vector3(1f * ((0 - objBackground.renderer.bounds.size.x/2) + (slMap1.renderer.bounds.size.x * tempX)),slMap1.transform.position.y - sizeMap1Y- halfSimeMap1Y,-4);
+		clock7.transform.localPosition = new Vector3(1f * ((0 - objBackground.renderer.bounds.size.x/2) + (slMap1.renderer.bounds.size.x * tempX)),slMap1.transform.position.y - sizeMap1Y- gapMap1Y,-4);
 		//----------------------
 		clock8 = (GameObject)Instantiate (clock);
 		clock8.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		clock8.transform.localPosition = new Vector3( slMap7.transform.position.x + sizeMap1 + halfSimeMap1,slMap7.transform.position.y,-4);
+		clock8.transform.localPosition = new Vector3( slMap7.transform.position.x + sizeMap1 + gapMap1,slMap7.transform.position.y,-4);
 		//----------------------
 		clock9 = (GameObject)Instantiate (clock);
 		clock9.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		clock9.transform.localPosition = new Vector3( slMap8.transform.position.x + sizeMap1 + halfSimeMap1,slMap7.transform.position.y,-4);
+		clock9.transform.localPosition = new Vector3( slMap8.transform.position.x + sizeMap1 + gapMap1,slMap7.transform.position.y,-4);
 		//----------------------
 		clock10 = (GameObject)Instantiate (clock);
 		clock10.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		clock10.transform.localPosition = new Vector3( slMap9.transform.position.x + sizeMap1 + halfSimeMap1,slMap7.transform.position.y,-4);
+		clock10.transform.localPosition = new Vector3( slMap9.transform.position.x + sizeMap1 + gapMap1,slMap7.transform.position.y,-4);
 		//----------------------
 		clock11 = (GameObject)Instantiate (clock);
 		clock11.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		clock11.transform.localPosition = new Vector3( slMap10.transform.position.x + sizeMap1 + halfSimeMap1,slMap7.transform.position.y,-4);
+		clock11.transform.localPosition = new Vector3( slMap10.transform.position.x + sizeMap1 + gapMap1,slMap7.transform.position.y,-4);
 		//----------------------
 		clock12 = (GameObject)Instantiate (clock);
 		clock12.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		clock12.transform.localPosition = new Vector3( slMap11.transform.position.x + sizeMap1 + halfSimeMap1,slMap7.transform.position.y,-4);
+		clock12.transform.localPosition = new Vector3( slMap11.transform.position.x + sizeMap1 + gapMap1,slMap7.transform.position.y,-4);
 		//----------------------
 		clock13 = (GameObject)Instantiate (clock);
 		clock13.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		clock13.transform.localPosition = new Vector3(1f * ((0 - objBackground.renderer.bounds.size.x/2) + (slMap1.renderer.bounds.size.x * tempX)),slMap7.transform.position.y - sizeMap1Y- halfSimeMap1Y,-4);
+		clock13.transform.localPosition = new Vector3(1f * ((0 - objBackground.renderer.bounds.size.x/2) + (slMap1.renderer.bounds.size.x * tempX)),slMap7.transform.position.y - sizeMap1Y- gapMap1Y,-4);
 		//----------------------
 		clock14 = (GameObject)Instantiate (clock);
 		clock14.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		clock14.transform.localPosition = new Vector3( slMap7.transform.position.x + sizeMap1 + halfSimeMap1,slMap13.transform.position.y,-4);
+		clock14.transform.localPosition = new Vector3( slMap7.transform.position.x + sizeMap1 + gapMap1,slMap13.transform.position.y,-4);
 		//----------------------
 		clock15 = (GameObject)Instantiate (clock);
 		clock15.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		clock15.transform.localPosition = new Vector3( slMap8.transform.position.x + sizeMap1 + halfSimeMap1,slMap13.transform.position.y,-4);
+		clock15.transform.localPosition = new Vector3( slMap8.transform.position.x + sizeMap1 + gapMap1,slMap13.transform.position.y,-4);
 		//----------------------
 		clock16 = (GameObject)Instantiate (clock);
 		clock16.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		clock16.transform.localPosition = new Vector3( slMap9.transform.position.x + sizeMap1 + halfSimeMap1,slMap13.transform.position.y,-4);
+		clock16.transform.localPosition = new Vector3( slMap9.transform.position.x + sizeMap1 + gapMap1,slMap13.transform.position.y,-4);
 		//----------------------
 		clock17 = (GameObject)Instantiate (clock);
 		clock17.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		clock17.transform.localPosition = new Vector3( slMap10.transform.position.x + sizeMap1 + halfSimeMap1,slMap13.transform.position.y,-4);
+		clock17.transform.localPosition = new Vector3( slMap10.transform.position.x + sizeMap1 + gapMap1,slMap13.transform.position.y,-4);
 		//----------------------
 		clock18 = (GameObject)Instantiate (clock);
 		clock18.transform.localScale = new Vector3(1f * (Screen.width / 800f),1f * (Screen.height / 480f),0.6f);
-		clock18.transform.localPosition = new Vector3( slMap11.transform.position.x + sizeMap1 + halfSimeMap1,slMap13.transform.position.y,-4);
+		clock18.transform.localPosition = new Vector3( slMap11.transform.position.x + sizeMap1 + gapMap1,slMap13.transform.position.y,-4);
 		//----------------------
 		Vector3 fromclock1 =slMap19.transform.localPosition ;
 		fromclock1.z=-4;

@@ -400,18 +400,16 @@ public partial class SelectLevelScreenControl : MonoBehaviour
 	private GameObject cl_slMap72;
 
 	/// <summary>
-	/// Tile width and its half, kept as separate fields. The half is handy for placing or
-	/// hit-testing from a tile's centre. For example, a width of 2 gives a half of 1, so the tile
-	/// spans centre minus 1 to centre plus 1.
+	/// Tile width and the gap between two tiles, a third of the width.
 	/// </summary>
 	private float sizeMap1;
-	private float halfSimeMap1;
+	private float gapMap1;
 	/// <summary>
-	/// Same pair of values for the vertical axis. They are kept apart from the X values because a
-	/// tile need not be square.
+	/// Tile height and the gap between two rows, a fifth of the height. They are kept apart from
+	/// the X values because a tile need not be square.
 	/// </summary>
 	private float sizeMap1Y;
-	private float halfSimeMap1Y;
+	private float gapMap1Y;
 	/// <summary>
 	/// Map tiles kept in a list, so code can work with a level by index instead of by the numbered
 	/// fields. Index 0 corresponds to level 1 only if the tiles are added in order from map1.

@@ -91,7 +91,5 @@ namespace UnityEngine
 			Vector3 c = transform.position;
 			return new Vector3((p.x - c.x) / perPixel + Screen.width / 2f, (p.y - c.y) / perPixel + Screen.height / 2f, p.z - c.z);
 		}
-
-		public Ray ScreenPointToRay(Vector3 p) { return new Ray(ScreenToWorldPoint(p), new Vector3(0, 0, 1)); }
 	}
 }
